@@ -1,0 +1,26 @@
+using System;
+using System.Runtime.Serialization;
+
+namespace c;
+
+/// <summary>
+/// The serialisation constructor lets this exception cross an app domain boundary.
+/// </summary>
+[Serializable]
+internal class Exception : System.Exception
+{
+    protected Exception(SerializationInfo info, StreamingContext context)
+        : base(info, context)
+    {
+    }
+
+    public Exception(string message, System.Exception innerException)
+        : base(message, innerException)
+    {
+    }
+
+    public Exception(string message)
+        : base(message)
+    {
+    }
+}

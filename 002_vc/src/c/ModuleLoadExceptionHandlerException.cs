@@ -1,0 +1,63 @@
+using System;
+using System.Security;
+using System.Runtime.Serialization;
+
+namespace c;
+
+/// <summary>
+/// Holds the primary load failure as InnerException and a later failure as NestedException.
+/// </summary>
+[Serializable]
+internal class ModuleLoadExceptionHandlerException : ModuleLoadException
+{
+    private const string formatString = "\n{0}: {1}\n--- Start of primary exception ---\n{2}\n--- End of primary exception ---\n\n--- Start of nested exception ---\n{3}\n--- End of nested exception ---\n";
+
+    private System.Exception nestedException;
+
+    public System.Exception NestedException
+    {
+        get
+        {
+            return nestedException;
+        }
+        set
+        {
+            nestedException = value;
+        }
+    }
+
+    protected ModuleLoadExceptionHandlerException(SerializationInfo info, StreamingContext context)
+        : base(info, context)
+    {
+        string name = "NestedException";
+        // Reads back the value that GetObjectData stored under the same key.
+        NestedException = (System.Exception)info.GetValue(name, typeof(System.Exception));
+        GC.KeepAlive(this);
+    }
+
+    public ModuleLoadExceptionHandlerException(string message, System.Exception innerException, System.Exception nestedException)
+        : base(message, innerException)
+    {
+        NestedException = nestedException;
+    }
+
+    public override string ToString()
+    {
+        // A missing inner or nested exception is shown as an empty section, not as "null".
+        string text = ((InnerException != null) ? InnerException.ToString() : string.Empty);
+        string text2 = ((NestedException != null) ? NestedException.ToString() : string.Empty);
+        string text3 = string.Format(formatString, GetType(), (Message != null) ? Message : string.Empty, (text != null) ? text : string.Empty, (text2 != null) ? text2 : string.Empty);
+        GC.KeepAlive(this);
+        return text3;
+    }
+
+    [SecurityCritical]
+    public override void GetObjectData(SerializationInfo info, StreamingContext context)
+    {
+        base.GetObjectData(info, context);
+        // The key must match the one read in the serialisation constructor, or the nested
+        // exception is lost.
+        info.AddValue("NestedException", NestedException, typeof(System.Exception));
+        GC.KeepAlive(this);
+    }
+}

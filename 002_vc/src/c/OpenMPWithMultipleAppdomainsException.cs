@@ -1,0 +1,20 @@
+using System;
+using System.Runtime.Serialization;
+
+namespace c;
+
+/// <summary>
+/// The serialisation constructor lets this exception cross an app domain boundary.
+/// </summary>
+[Serializable]
+internal class OpenMPWithMultipleAppdomainsException : System.Exception
+{
+    protected OpenMPWithMultipleAppdomainsException(SerializationInfo info, StreamingContext context)
+        : base(info, context)
+    {
+    }
+
+    public OpenMPWithMultipleAppdomainsException()
+    {
+    }
+}

@@ -1,0 +1,17 @@
+namespace Rentadex.BelriTia.Revit
+{
+    /// <summary>
+    /// Close and Raise return an int status. X, Y, width and height report the window's geometry.
+    /// </summary>
+    public abstract class WindowProxy : ContextObject
+    {
+        protected ScriptingRootProxy scriptingRoot;
+
+        public abstract int Close();
+        public abstract int Raise();
+        public abstract int GetX();
+        public abstract int GetY();
+        public abstract int GetWidth();
+        public abstract int GetHeight();
+    };
+}

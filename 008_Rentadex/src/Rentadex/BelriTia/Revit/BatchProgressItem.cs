@@ -1,0 +1,51 @@
+using Rentadex.BelriTia;
+using System.Runtime.ExceptionServices;
+using System.Runtime.InteropServices;
+
+namespace Rentadex.BelriTia.Revit;
+
+/// <summary>
+/// Base for batch progress. Both release hooks are empty, so disposing only runs the base cleanup.
+/// </summary>
+public class BatchProgressItem : ProgressItem
+{
+	public BatchProgressItem()
+	{
+	}
+
+	private void ReleaseManagedResources()
+	{
+	}
+
+	private void ReleaseUnmanagedResources()
+	{
+	}
+
+	[HandleProcessCorruptedStateExceptions]
+	protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+	{
+		if (A_0)
+		{
+			// The finally runs base.Dispose even if the release step throws.
+			try
+			{
+				ReleaseManagedResources();
+			}
+			finally
+			{
+				base.Dispose(true);
+			}
+		}
+		else
+		{
+			try
+			{
+				ReleaseUnmanagedResources();
+			}
+			finally
+			{
+				base.Dispose(false);
+			}
+		}
+	}
+}

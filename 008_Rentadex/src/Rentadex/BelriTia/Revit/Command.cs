@@ -1,0 +1,24 @@
+using Autodesk.Revit.UI;
+using PSolCadProxies;
+using System.Runtime.CompilerServices;
+
+namespace Rentadex.BelriTia.Revit;
+
+public abstract partial class Command : ContextObject
+{
+	protected ScriptingRootProxy scriptingRoot;
+
+	protected unsafe cadCommandC* command;
+
+	public abstract Command Clone();
+
+	public abstract int Execute();
+
+	/// <summary>
+	/// Only stores the native pointer. It neither checks nor frees it.
+	/// </summary>
+	public virtual unsafe void BindCommand(cadCommandC* command)
+	{
+		this.command = command;
+	}
+}

@@ -1,0 +1,16 @@
+using Autodesk.Revit.UI;
+using PSolCadProxies;
+using System.Runtime.CompilerServices;
+
+namespace Rentadex.BelriTia.Revit;
+
+public partial class DisplayDocumentCommand : Command
+{
+	/// <summary>
+	/// Only the scripting root is stored here, and BindCommand supplies the native command.
+	/// </summary>
+	public DisplayDocumentCommand(ScriptingRootProxy _scriptingRoot)
+		: base(_scriptingRoot)
+	{
+	}
+}

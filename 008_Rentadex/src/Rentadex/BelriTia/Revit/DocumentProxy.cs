@@ -1,0 +1,26 @@
+using Autodesk.Revit.DB;
+using System.Collections.Generic;
+using System.Runtime.CompilerServices;
+
+namespace Rentadex.BelriTia.Revit;
+
+public abstract partial class DocumentProxy : ContextObject
+{
+	protected ScriptingRootProxy scriptingRoot;
+
+	protected Autodesk.Revit.DB.Document document;
+
+	/// <summary>
+	/// The raw document is returned without forwarding through Helper, unlike the FamilyProxy
+	/// methods.
+	/// </summary>
+	public Autodesk.Revit.DB.Document RevitDocument => document;
+
+	public abstract IEnumerable<string> GetAuxiliaryFileNames();
+
+	public abstract ModelDefinitionProxy GetRootModelDefinition();
+
+	public abstract ModelDefinitionProxy GetModelDefinitionByName(string name);
+
+	public abstract IEnumerable<ModelDefinitionProxy> GetModelDefinitions();
+}

@@ -1,0 +1,73 @@
+namespace Rentadex.BelriTia.Revit
+{
+    using System;
+    using System.IO;
+
+    /// <summary>
+    /// Represents a file system path.
+    /// </summary>
+    public partial class FileSystemPath
+    {
+        /// <summary>
+        /// Creates a filesystem path.
+        /// </summary>
+        /// <param name="path">The path.</param>
+        /// <returns>The new filesystem path.</returns>
+        public static FileSystemPath Create(string path)
+        {
+            return new FileSystemPath(path);
+        }
+
+        /// <summary>
+        /// Creates a filesystem path.
+        /// </summary>
+        /// <returns>The new filesystem path.</returns>
+        public static FileSystemPath Create()
+        {
+            // The path keeps its field initializer until something assigns it.
+            return new FileSystemPath();
+        }
+
+        /// <summary>
+        /// Gets the random file name.
+        /// </summary>
+        /// <returns>The random file name.</returns>
+        public static String GetRandomFileName()
+        {
+            // Path.GetRandomFileName only produces a name and creates no file on disk, unlike
+            // Path.GetTempFileName.
+            return Path.GetRandomFileName();
+        }
+
+        /// <summary>
+        /// Initializes a new instance of the <see cref="FileSystemPath"/> class.
+        /// </summary>
+        private FileSystemPath()
+        {
+        }
+
+        /// <summary>
+        /// Performs an implicit conversion from <see cref="FileSystemPath"/> to <see cref="System.String"/>.
+        /// </summary>
+        /// <returns>The resulting string.</returns>
+        public string op_Implicit()
+        {
+            // This returns the stored path unchanged, the same value as ToString.
+            return this.path;
+        }
+
+        /// <summary>
+        /// Returns a <see cref="System.String"/> that represents this instance.
+        /// </summary>
+        /// <returns>A <see cref="System.String"/> that represents this instance.</returns>
+        public override string ToString()
+        {
+            return this.path;
+        }
+
+        /// <summary>
+        /// The path
+        /// </summary>
+        private string path = String.Empty;
+    }
+}

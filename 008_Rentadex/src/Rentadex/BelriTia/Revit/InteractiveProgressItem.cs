@@ -1,0 +1,65 @@
+using Rentadex.BelriTia;
+using System;
+using System.Runtime.ExceptionServices;
+using System.Runtime.InteropServices;
+
+namespace Rentadex.BelriTia.Revit;
+
+public class InteractiveProgressItem : ProgressItem
+{
+	private unsafe ProgressAdapter* adapter;
+
+	/// <summary>
+	/// Clears the field before cfow and delete run, so a repeated Dispose or finalizer sees null
+	/// and frees nothing.
+	/// </summary>
+	private unsafe void ReleaseAdapter()
+	{
+		ProgressAdapter* ptr = adapter;
+		if (ptr != null)
+		{
+			ProgressAdapter* ptr2 = ptr;
+			adapter = null;
+			if (ptr2 != null)
+			{
+				Module1.cfow(ptr2);
+				Module1.delete(ptr2, 24uL);
+			}
+		}
+		GC.KeepAlive(this);
+	}
+
+	private void FinalizeAdapter()
+	{
+		ReleaseAdapter();
+	}
+
+	[HandleProcessCorruptedStateExceptions]
+	protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+	{
+		// Both paths free the adapter because it is native memory, which the finalizer would
+		// otherwise leak.
+		if (A_0)
+		{
+			try
+			{
+				ReleaseAdapter();
+			}
+			finally
+			{
+				base.Dispose(true);
+			}
+		}
+		else
+		{
+			try
+			{
+				ReleaseAdapter();
+			}
+			finally
+			{
+				base.Dispose(false);
+			}
+		}
+	}
+}

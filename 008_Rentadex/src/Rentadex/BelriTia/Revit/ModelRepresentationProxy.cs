@@ -1,0 +1,50 @@
+using Autodesk.Revit.DB;
+using Autodesk.Revit.DB.Events;
+using System.Collections.Generic;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+
+namespace Rentadex.BelriTia.Revit;
+
+public abstract partial class ModelRepresentationProxy : ContextObject
+{
+	protected ScriptingRootProxy scriptingRoot;
+
+	protected Autodesk.Revit.DB.Document document;
+
+	/// <summary>
+	/// The raw document is handed out without passing through Helper.
+	/// </summary>
+	public Autodesk.Revit.DB.Document RevitDocument => document;
+
+	/// <summary>
+	/// Returned as a one-byte bool for native callers.
+	/// </summary>
+	[return: MarshalAs(UnmanagedType.U1)]
+	public abstract bool IsValid();
+
+	public abstract string GetName();
+
+	public abstract IEnumerable<AttributeProxy> GetAttributes();
+
+	public abstract ModelDefinitionProxy GetOwner();
+
+	public abstract int GetRepresentationType();
+
+	public abstract string GetFamilyTableMemberName();
+
+	public abstract FamilyInstanceProxy GetFeatureByName(string name);
+
+	public abstract IEnumerable<FamilyInstanceProxy> GetFeatures();
+
+	public abstract IEnumerable<FamilyInstanceProxy> GetComponents();
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	public abstract bool CanExportToFormat(string format);
+
+	/// <summary>
+	/// The format is a string key, the same kind CanExportToFormat checks. Options travel as a
+	/// string-to-string map.
+	/// </summary>
+	public abstract int ExportToFile(string fileName, string format, Dictionary<string, string> @params);
+}

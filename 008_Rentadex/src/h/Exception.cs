@@ -1,0 +1,27 @@
+using System;
+using System.Runtime.Serialization;
+namespace h
+{
+    /// <summary>
+    /// Inside namespace h, a plain Exception means this class, so the base is written out as
+    /// System.Exception.
+    /// </summary>
+    [Serializable]
+    internal class Exception : System.Exception
+    {
+        protected Exception(SerializationInfo info, StreamingContext context)
+            : base(info, context)
+        {
+        }
+
+        public Exception(string message, System.Exception innerException)
+            : base(message, innerException)
+        {
+        }
+
+        public Exception(string message)
+            : base(message)
+        {
+        }
+    }
+}
