@@ -305,4 +305,49 @@ public partial class AutoCadPluginNet : Autodesk.AutoCAD.Runtime.IExtensionAppli
         GC.SuppressFinalize(this);
         GC.KeepAlive(this);
     }
+
+    private AutoCadPluginCommandHandler commandHandler;
+
+    public virtual bool Initialized
+    {
+        [return: MarshalAs(UnmanagedType.U1)]
+        get
+        {
+            return initialized;
+        }
+    }
+
+    public virtual System.Windows.Input.ICommand CommandHandler => commandHandler;
+
+    /// <summary>
+    /// With no wrapper loaded the call is ignored.
+    /// </summary>
+    public virtual void ExecuteCommand(string command, object parameter)
+    {
+        IAutoCadWrapperNet autoCadWrapperNet = wrapper;
+        if (autoCadWrapperNet != null)
+        {
+            autoCadWrapperNet.ExecuteCommand(command, parameter);
+            GC.KeepAlive(this);
+        }
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    public virtual bool CanExecuteCommand(string command, object parameter)
+    {
+        IAutoCadWrapperNet autoCadWrapperNet = wrapper;
+        if (autoCadWrapperNet != null)
+        {
+            bool result = autoCadWrapperNet.CanExecuteCommand(command, parameter);
+            GC.KeepAlive(this);
+            return result;
+        }
+
+        return false;
+    }
+
+    public virtual IAutoCadUIEntryWrapper GetUIElements(string context)
+    {
+        return wrapper?.GetUIElements(context);
+    }
 }
