@@ -48,7 +48,7 @@ namespace Rentadex.BelriTia.TeklaStructures {
 
         /// <summary>
         /// Returns "|" followed by "Name=value|" per Integer or Double input, for example
-        /// "|A=2|B=0.0|"; String inputs are left out. Returns an empty string when enumeration is
+        /// "|A=2|B=0|"; String inputs are left out. Returns an empty string when enumeration is
         /// off.
         /// </summary>
         public static string CreateDefaultInputAssignment(IList<InputDescription> enumInputs) {
@@ -69,7 +69,8 @@ namespace Rentadex.BelriTia.TeklaStructures {
                                 text = text + current.Name + "=" + current.DefaultOption + "|";
                                 break;
                             case InputDataType.Double:
-                                text = text + current.Name + "=0.0|";
+                                // Written as the integer 0, so ParseInputAssignment reads it back.
+                                text = text + current.Name + "=0|";
                                 break;
                         }
                     }
@@ -174,8 +175,8 @@ namespace Rentadex.BelriTia.TeklaStructures {
             {
                 string[] array2 = array[i].Split("=".ToCharArray(), 2, StringSplitOptions.RemoveEmptyEntries);
                 string key = array2[0];
-                // Values must be integers; a Double segment like "B=0.0" from the default
-                // assignment throws FormatException here, as does a segment without "=".
+                // Values must be integers; a segment like "B=0.5" throws FormatException here, as
+                // does a segment without "=".
                 int num = int.Parse(array2[1]);
                 dictionary[key] = num;
             }

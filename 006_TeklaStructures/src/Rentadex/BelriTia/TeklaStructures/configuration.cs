@@ -197,5 +197,55 @@ namespace Rentadex.BelriTia.TeklaStructures
         {
             maxComponentInputs = value;
         }
+            /// <summary>
+        /// Command names with their ids, from the option "CommandKeys" ("Name:Id;Name:Id").
+        /// </summary>
+        private void InitCommandKeys()
+        {
+            foreach (String entry in GetListOption("CommandKeys"))
+            {
+                String[] pair = entry.Split(':');
+                commandKeys[pair[0]] = int.Parse(pair[1]);
+            }
+        }
+        private void InitDefaultMaterial()
+        {
+            defaultMaterial = Module1.GetOption(configName, "DefaultMaterial");
+        }
+        private void InitReadUserAttributes()
+        {
+            readUserAttributes.AddRange(GetListOption("ReadUserAttributes"));
+        }
+        private void InitReadReportAttributes()
+        {
+            readReportAttributes.AddRange(GetListOption("ReadReportAttributes"));
+        }
+        /// <summary>
+        /// Each switch is on only when its option says "true"; a missing MaxComponentInputs
+        /// leaves the limit at 0.
+        /// </summary>
+        private void InitEnumeratorSettings()
+        {
+            enumCatalogModels = GetFlagOption("EnumerateCatalogModels");
+            enumSessionModels = GetFlagOption("EnumerateSessionModels");
+            enumBreps = GetFlagOption("EnumerateBreps");
+            enumCustomParts = GetFlagOption("EnumerateCustomParts");
+            enumDetails = GetFlagOption("EnumerateDetails");
+            enumConnections = GetFlagOption("EnumerateConnections");
+            enumSeams = GetFlagOption("EnumerateSeams");
+            enumComponentInputs = GetFlagOption("EnumerateComponentInputs");
+            enumComponentAttributeInputs = GetFlagOption("EnumerateComponentAttributeInputs");
+            enumComponentParameterInputs = GetFlagOption("EnumerateComponentParameterInputs");
+            int.TryParse(Module1.GetOption(configName, "MaxComponentInputs"), out maxComponentInputs);
+        }
+        private String[] GetListOption(String name)
+        {
+            String value = Module1.GetOption(configName, name) ?? String.Empty;
+            return value.Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
+        }
+        private bool GetFlagOption(String name)
+        {
+            return String.Equals(Module1.GetOption(configName, name), "true", StringComparison.OrdinalIgnoreCase);
+        }
     }
 }

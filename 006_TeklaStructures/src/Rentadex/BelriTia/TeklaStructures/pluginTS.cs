@@ -88,6 +88,28 @@ namespace Rentadex.BelriTia.TeklaStructures
             get { return isInitializing; }
         }
 
+        /// <summary>
+        /// Creates the one handler; IsInitializing is true while it is being built.
+        /// </summary>
+        public static void InitInstance()
+        {
+            if (theOne == null)
+            {
+                isInitializing = true;
+                theOne = new GuiHandler();
+                isInitializing = false;
+            }
+        }
+
+        public static void Teardown()
+        {
+            if (theOne != null)
+            {
+                theOne.Dispose();
+                theOne = null;
+            }
+        }
+
         public unsafe int CountMenuEntries
         {
             get
