@@ -93,7 +93,7 @@ namespace Rentadex.Tests.Worker
         }
 
         [Fact]
-        public void DownloadProgressAndFileReachTheAddInAndItsAnswerIsReported()
+        public async System.Threading.Tasks.Task DownloadProgressAndFileReachTheAddInAndItsAnswerIsReported()
         {
             WorkerConfiguration configuration = new WorkerConfiguration();
             configuration.ServerPipeName = "RevitWorker_test";
@@ -109,22 +109,22 @@ namespace Rentadex.Tests.Worker
                 Assert.Equal("Connect;RevitWorker_test", reader.ReadLine());
                 writer.WriteLine("Void;");
                 writer.Flush();
-                connecting.Wait();
+                await connecting;
                 System.Threading.Tasks.Task<bool> progress = System.Threading.Tasks.Task.Run(() => application.ProcessProgress(40));
                 Assert.Equal("NotifyDownloadProgress;40", reader.ReadLine());
                 writer.WriteLine("Void;");
                 writer.Flush();
-                Assert.True(progress.Result);
+                Assert.True(await progress);
                 System.Threading.Tasks.Task<bool> accepted = System.Threading.Tasks.Task.Run(() => application.ProcessDownload("/tmp/part.rfa"));
                 Assert.Equal("NotifyDownloadReady;/tmp/part.rfa", reader.ReadLine());
                 writer.WriteLine("1");
                 writer.Flush();
-                Assert.True(accepted.Result);
+                Assert.True(await accepted);
                 System.Threading.Tasks.Task<bool> refused = System.Threading.Tasks.Task.Run(() => application.ProcessDownload("/tmp/other.rfa"));
                 reader.ReadLine();
                 writer.WriteLine("0");
                 writer.Flush();
-                Assert.False(refused.Result);
+                Assert.False(await refused);
             }
         }
     }
