@@ -1,3 +1,5 @@
+using System;
+using System.Collections.Concurrent;
 using System.Diagnostics;
 using System.IO;
 
@@ -21,6 +23,84 @@ namespace Rentadex.Tests
                 string output = process.StandardOutput.ReadToEnd();
                 process.WaitForExit();
                 return output;
+            }
+        }
+
+        /// <summary>
+        /// Starts an exe (a path relative to the repository) under Mono, tracing the given methods in it and in the
+        /// processes it starts, so a test can wait for a line before typing the next one.
+        /// </summary>
+        public static Session Start(string exe, string tracedMethods)
+        {
+            string root = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(Host).Assembly.Location), "../../.."));
+            ProcessStartInfo start = new ProcessStartInfo("mono", "\"" + Path.Combine(root, exe) + "\"")
+            {
+                UseShellExecute = false,
+                RedirectStandardInput = true,
+                RedirectStandardOutput = true
+            };
+            start.EnvironmentVariables["MONO_ENV_OPTIONS"] = "--trace=" + tracedMethods;
+            return new Session(Process.Start(start));
+        }
+
+        public sealed class Session : IDisposable
+        {
+            private readonly BlockingCollection<string> lines = new BlockingCollection<string>();
+
+            public Session(Process process)
+            {
+                Process = process;
+                process.OutputDataReceived += (sender, e) =>
+                {
+                    if (e.Data == null)
+                    {
+                        lines.CompleteAdding();
+                    }
+                    else
+                    {
+                        lines.Add(e.Data);
+                    }
+                };
+                process.BeginOutputReadLine();
+            }
+
+            public Process Process { get; }
+
+            public void Type(string line)
+            {
+                Process.StandardInput.WriteLine(line);
+                Process.StandardInput.Flush();
+            }
+
+            /// <summary>The output from now on up to the first line that contains the text, or null when it never comes.</summary>
+            public string WaitFor(string text)
+            {
+                string output = string.Empty;
+                while (lines.TryTake(out string line, TimeSpan.FromSeconds(60)))
+                {
+                    output += line + "\n";
+                    if (line.Contains(text))
+                    {
+                        return output;
+                    }
+                }
+
+                return null;
+            }
+
+            public void Dispose()
+            {
+                if (!Process.HasExited)
+                {
+                    Type("quit");
+                }
+
+                if (!Process.WaitForExit(60000))
+                {
+                    Process.Kill();
+                }
+
+                Process.Dispose();
             }
         }
     }

@@ -78,6 +78,14 @@ namespace Rentadex.BelriTia.Revit
             Autodesk.Revit.UI.DockablePane pane = this.RevitUIControlledApplication.GetDockablePane(paneId);
             return pane.IsShown();
         }
+        public void Open()
+        {
+            Autodesk.Revit.UI.DockablePaneId paneId = new Autodesk.Revit.UI.DockablePaneId(this.paneGuid);
+            if (Autodesk.Revit.UI.DockablePane.PaneIsRegistered(paneId) && Autodesk.Revit.UI.DockablePane.PaneExists(paneId))
+            {
+                this.RevitUIControlledApplication.GetDockablePane(paneId).Show();
+            }
+        }
         public void Close()
         {
             Autodesk.Revit.UI.DockablePaneId paneId = new Autodesk.Revit.UI.DockablePaneId(this.paneGuid);

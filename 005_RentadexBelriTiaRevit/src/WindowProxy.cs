@@ -7,6 +7,12 @@ namespace Rentadex.BelriTia.Revit
     {
         protected ScriptingRootProxy scriptingRoot;
 
+        protected WindowProxy(ScriptingRootProxy _scriptingRoot)
+            : base(_scriptingRoot.Helper)
+        {
+            scriptingRoot = _scriptingRoot;
+        }
+
         public abstract int Close();
         public abstract int Raise();
         public abstract int GetX();

@@ -1,4 +1,5 @@
 using Autodesk.Revit;
+using System.IO;
 using Autodesk.Revit.UI;
 using PSolCadProxies;
 using System.Runtime.CompilerServices;
@@ -13,5 +14,21 @@ public partial class BrowserNavigateCommand : Command
 	public BrowserNavigateCommand(ScriptingRootProxy _scriptingRoot)
 		: base(_scriptingRoot)
 	{
+	}
+
+	public override Command Clone()
+	{
+		return new BrowserNavigateCommand(scriptingRoot);
+	}
+
+	/// <summary>
+	/// Opens the catalog pane and navigates it to the catalog's start address, the one line of the
+	/// ifrevit2024_64.catalog file beside the add-in. The pane changes when the delayed tasks run.
+	/// </summary>
+	public override int Execute()
+	{
+		string setting = Path.Combine(Path.GetDirectoryName(typeof(BrowserNavigateCommand).Assembly.Location), "ifrevit2024_64.catalog");
+		GuiManager.Instance().PostOpenBrowserPane(File.ReadAllText(setting).Trim());
+		return 1;
 	}
 }

@@ -10,6 +10,12 @@ public abstract partial class Command : ContextObject
 
 	protected unsafe cadCommandC* command;
 
+	protected Command(ScriptingRootProxy _scriptingRoot)
+		: base(_scriptingRoot.Helper)
+	{
+		scriptingRoot = _scriptingRoot;
+	}
+
 	public abstract Command Clone();
 
 	public abstract int Execute();
@@ -20,5 +26,13 @@ public abstract partial class Command : ContextObject
 	public virtual unsafe void BindCommand(cadCommandC* command)
 	{
 		this.command = command;
+	}
+
+	/// <summary>
+	/// Whether the command can run now; its ribbon button is unavailable otherwise.
+	/// </summary>
+	public virtual bool CanExecute()
+	{
+		return true;
 	}
 }

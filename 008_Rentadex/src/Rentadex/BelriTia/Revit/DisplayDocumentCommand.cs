@@ -13,4 +13,22 @@ public partial class DisplayDocumentCommand : Command
 		: base(_scriptingRoot)
 	{
 	}
+
+	public override Command Clone()
+	{
+		return new DisplayDocumentCommand(scriptingRoot);
+	}
+
+	/// <summary>
+	/// Cannot run yet: it has no file to work on.
+	/// </summary>
+	public override bool CanExecute()
+	{
+		return false;
+	}
+
+	public override int Execute()
+	{
+		return 0;
+	}
 }

@@ -113,17 +113,18 @@ namespace Rentadex.BelriTia.Revit {
 		}
 
 		/// <summary>
-		/// After this the pane reference is null, so the Open and Navigate calls do nothing until
-		/// CreateBrowserPane runs again.
+		/// After this the pane reference is null and its worker is gone, so the Open and Navigate
+		/// calls do nothing until CreateBrowserPane runs again.
 		/// </summary>
 		public void BrowserPaneClose()
 		{
 			GuiBrowserPane2 aBrowserPane = browserPane;
 			if( null != aBrowserPane ) {
 				aBrowserPane.Close();
+				aBrowserPane.Deinitialize();
 			}
 			// When closing the pane, clear the GUI, in particular to avoid memory
-			// leaks with the webbrowser component.
+			// leaks with the webbrowser component; its worker is told to disconnect.
 			browserPane = null;
 		}
 
@@ -180,6 +181,69 @@ namespace Rentadex.BelriTia.Revit {
 		{
 			Dispose( disposing: true );
 			GC.SuppressFinalize( this );
+		}
+	
+
+		/// <summary>
+		/// The command prototypes; ribbon button i runs a clone of command i.
+		/// </summary>
+		IList<Command> commands;
+
+		private GuiManager( Autodesk.Revit.UI.UIControlledApplication _app, Guid _paneGuid )
+		{
+			app = _app;
+			paneGuid = _paneGuid;
+			panels = new Dictionary<string, RibbonPanel>();
+			buttons = new Dictionary<string, PushButton>();
+			delayedTasks = new List<GuiDelayedTask>();
+			commands = RevitPluginNet.Instance().Commands;
+
+			// one panel, one push button per command, in the commands' order
+			RibbonPanel panel = app.CreateRibbonPanel( ApplicationContext.PluginName );
+			panels.Add( panel.Name, panel );
+			string assemblyPath = typeof( GuiManager ).Assembly.Location;
+			for( int i = 0; i < commands.Count; i++ ) {
+				string name = commands[i].GetType().Name;
+				PushButtonData data = new PushButtonData( name, name.Substring( 0, name.Length - "Command".Length ), assemblyPath,
+					"Rentadex.BelriTia.Revit.GuiCommandExecute" + i );
+				data.AvailabilityClassName = "Rentadex.BelriTia.Revit.GuiCommandCanExecute" + i;
+				buttons.Add( name, (PushButton)panel.AddItem( data ) );
+			}
+
+			CreateBrowserPane();
+			browserPane.Initialize();
+		}
+
+		/// <summary>
+		/// Runs a clone of command N; a slot with no command runs nothing.
+		/// </summary>
+		public void ExecuteCommand( int command )
+		{
+			if( command < commands.Count ) {
+				commands[command].Clone().Execute();
+			}
+		}
+
+		public bool CanExecuteCommand( int command )
+		{
+			return command < commands.Count && !IsLocked && commands[command].CanExecute();
+		}
+
+		private void ReleaseManagedResources()
+		{
+			GuiBrowserPane2 aBrowserPane = browserPane;
+			if( null != aBrowserPane ) {
+				aBrowserPane.Deinitialize();
+			}
+			browserPane = null;
+			panels.Clear();
+			buttons.Clear();
+			delayedTasks.Clear();
+		}
+
+		private unsafe void ReleaseNativeResources()
+		{
+			adapter = null;
 		}
 	}
 }

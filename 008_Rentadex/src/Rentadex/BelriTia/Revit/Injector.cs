@@ -23,8 +23,7 @@ namespace Rentadex.BelriTia.Revit
 
             Type interfaceType = typeof(TInterfaceType);
 
-            // GetTypes throws if any type fails to load, and that exception is not caught here.
-            Type[] types = Assembly.GetExecutingAssembly().GetTypes();
+            Type[] types = LoadedTypes();
 
             foreach (Type type in types)
             {
@@ -71,7 +70,7 @@ namespace Rentadex.BelriTia.Revit
 
             Type baseType = typeof(TBaseType);
 
-            Type[] types = Assembly.GetExecutingAssembly().GetTypes();
+            Type[] types = LoadedTypes();
 
             foreach (Type type in types)
             {
@@ -113,7 +112,7 @@ namespace Rentadex.BelriTia.Revit
 
             Type baseType = typeof(TBaseType);
 
-            Type[] types = Assembly.GetExecutingAssembly().GetTypes();
+            Type[] types = LoadedTypes();
 
             foreach (Type type in types)
             {
@@ -138,6 +137,22 @@ namespace Rentadex.BelriTia.Revit
             }
 
             return derivers;
+        }
+
+        /// <summary>
+        /// The executing assembly's types that load; a type whose base cannot load (the WPF page
+        /// under Mono) is left out.
+        /// </summary>
+        private static Type[] LoadedTypes()
+        {
+            try
+            {
+                return Assembly.GetExecutingAssembly().GetTypes();
+            }
+            catch (ReflectionTypeLoadException e)
+            {
+                return Array.FindAll(e.Types, type => type != null);
+            }
         }
     }
 }

@@ -12,4 +12,22 @@ public partial class LoadSystemFamilyCommand : Command
 		: base(_scriptingRoot)
 	{
 	}
+
+	public override Command Clone()
+	{
+		return new LoadSystemFamilyCommand(scriptingRoot);
+	}
+
+	/// <summary>
+	/// Cannot run yet: it has no file to work on.
+	/// </summary>
+	public override bool CanExecute()
+	{
+		return false;
+	}
+
+	public override int Execute()
+	{
+		return 0;
+	}
 }

@@ -1,6 +1,7 @@
 namespace Rentadex.BelriTia.Revit
 {
     using System.Collections.Generic;
+    using System.Linq;
 
     /// <summary>
     /// Revit plugin object.
@@ -192,6 +193,54 @@ namespace Rentadex.BelriTia.Revit
             // second time.
             System.GC.SuppressFinalize(this);
             System.GC.KeepAlive(this);
+        }
+
+        /// <summary>
+        /// The catalog pane's id.
+        /// </summary>
+        private static readonly System.Guid PaneGuid = new System.Guid("5d0c6b9e-3f27-4a4e-9b1d-7c2e8a6f4d13");
+
+        /// <summary>
+        /// The scripting root.
+        /// </summary>
+        private ScriptingRootProxy m_scriptingRoot;
+
+        /// <summary>
+        /// The command prototypes, ordered by name: ribbon button i runs a clone of command i.
+        /// </summary>
+        private IList<Command> m_commands;
+
+        /// <summary>
+        /// Gets the command prototypes.
+        /// </summary>
+        public IList<Command> Commands
+        {
+            get
+            {
+                return m_commands;
+            }
+        }
+
+        /// <summary>
+        /// Creates the scripting root, the command prototypes and the GUI. Runs during start-up,
+        /// where ExternalEvent.Create and the pane registration are allowed.
+        /// </summary>
+        private void Initialize()
+        {
+            InvokeHelper helper = new InvokeHelper();
+            helper.RevitUIControlledApplication = ApplicationContext.UIControlledApp;
+            m_scriptingRoot = new ScriptingRootProxy(helper);
+            m_commands = Injector.InstantiateDerivers<Command, ScriptingRootProxy>(m_scriptingRoot)
+                .OrderBy(command => command.GetType().Name).ToList();
+            GuiManager.InitInstance(ApplicationContext.UIControlledApp, PaneGuid);
+        }
+
+        /// <summary>
+        /// Tears the GUI down: the pane's worker is disconnected.
+        /// </summary>
+        private void Deinitialize()
+        {
+            GuiManager.Teardown();
         }
     }
 }

@@ -812,4 +812,18 @@ namespace Rentadex.BelriTia.Revit
 			return Autodesk.Revit.UI.Result.Succeeded;
 		}
 	}
+
+	/// <summary>
+	/// Availability of command 36; the number must match GuiCommandExecute36.
+	/// </summary>
+	public class GuiCommandCanExecute36 : Autodesk.Revit.UI.IExternalCommandAvailability
+	{
+		public virtual bool IsCommandAvailable(Autodesk.Revit.UI.UIApplication applicationData, 
+		Autodesk.Revit.DB.CategorySet selectedCategories)
+		{
+			bool retVal= GuiManager.Instance().CanExecuteCommand((int)36);
+			GC.KeepAlive(this);
+			return retVal;
+		}
+	}
 }

@@ -1,0 +1,21 @@
+// Stand-in for Revit's Autodesk.Revit.ApplicationServices: the application objects the add-in reads.
+namespace Autodesk.Revit.ApplicationServices
+{
+    public enum LanguageType
+    {
+        Unknown = -1,
+        English_USA = 0,
+        German = 1,
+        French = 3
+    }
+
+    public class ControlledApplication
+    {
+        public LanguageType Language { get; set; } = LanguageType.English_USA;
+    }
+
+    public class Application
+    {
+        public LanguageType Language { get; set; } = LanguageType.English_USA;
+    }
+}
