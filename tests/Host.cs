@@ -39,7 +39,11 @@ namespace Rentadex.Tests
                 RedirectStandardInput = true,
                 RedirectStandardOutput = true
             };
-            start.EnvironmentVariables["MONO_ENV_OPTIONS"] = "--trace=" + tracedMethods;
+            if (tracedMethods != null)
+            {
+                start.EnvironmentVariables["MONO_ENV_OPTIONS"] = "--trace=" + tracedMethods;
+            }
+
             return new Session(Process.Start(start));
         }
 

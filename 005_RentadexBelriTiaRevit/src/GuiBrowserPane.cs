@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Windows.Controls;
 using System.Windows.Forms;
 using System.Windows.Forms.Integration;
@@ -115,12 +116,19 @@ namespace Rentadex.BelriTia.Revit
         public void OnDownloadReady(object sender, GuiBrowserPaneDownloadReadyEventArgs e)
         {
             string url = e.Url;
+            this.ProcessDownload(url);
         }
         #region Private Methods
 
+        /// <summary>
+        /// Runs on the pipe thread: the file is kept for the ribbon's commands, and the place command
+        /// runs on Revit's API thread through its helper, which waits for it.
+        /// </summary>
         private int ProcessDownload(string downloadPath)
         {
-            return 1;
+            GuiManager.Instance().DownloadedFile = downloadPath;
+            Command place = RevitPluginNet.Instance().Commands.OfType<PlaceDocumentCommand>().First().Clone();
+            return place.Helper.Invoke<int>(place, "Execute");
         }
 
         #endregion

@@ -2,9 +2,12 @@
 // 008_Rentadex/bin/x64/ifrevit2024_64.dll beside this repository's examples), starts it, prints the ribbon's
 // buttons and the panes shown or hidden, and reads typed lines: "click <n>" asks the availability class of
 // ribbon slot n (GuiCommandCanExecute<n>) and, when available, runs its command class (GuiCommandExecute<n>) as
-// Revit does; "quit" (or the end of input) shuts the add-in down. Before each line it runs the raised external
-// events, as Revit does when idle.
+// Revit does; "select <ids>" selects those elements of the active document; "quit" (or the end of input) shuts the
+// add-in down. It starts with an empty project and prints the active document after each line; while it waits for
+// a line it runs the raised external events, as Revit does when idle, and prints the document after them.
 using System;
+using System.Collections.Concurrent;
+using System.Threading;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -26,6 +29,7 @@ internal static class Program
         controlled.DockableFrameVisibilityChanged += (sender, e) =>
             Console.Out.WriteLine("pane " + controlled.GetDockablePane(e.PaneId).GetTitle() + (e.DockableFrameShown ? " shown" : " hidden"));
         UIApplication uiApplication = new UIApplication(new Application());
+        uiApplication.ActiveUIDocument = new UIDocument(uiApplication.Application.NewProjectDocument(string.Empty));
         Console.Out.WriteLine("start: " + application.OnStartup(controlled));
         foreach (RibbonPanel panel in controlled.GetRibbonPanels())
         {
@@ -36,12 +40,27 @@ internal static class Program
             }
         }
 
+        BlockingCollection<string> lines = new BlockingCollection<string>();
+        new Thread(() =>
+        {
+            for (string typed; (typed = Console.In.ReadLine()) != null;)
+            {
+                lines.Add(typed.Trim());
+            }
+
+            lines.CompleteAdding();
+        }) { IsBackground = true }.Start();
         while (true)
         {
-            ExternalEvent.ExecutePending(uiApplication);
-            Console.Out.Write("> ");
-            Console.Out.Flush();
-            string line = Console.In.ReadLine()?.Trim();
+            string line;
+            while (!lines.TryTake(out line, 50) && !lines.IsCompleted)
+            {
+                if (ExternalEvent.ExecutePending(uiApplication))
+                {
+                    PrintDocument(uiApplication);
+                }
+            }
+
             if (line == null || line == "quit")
             {
                 Console.Out.WriteLine("shutdown: " + application.OnShutdown(controlled));
@@ -51,6 +70,13 @@ internal static class Program
             if (line.StartsWith("click ") && int.TryParse(line.Substring(6), out int slot))
             {
                 Click(assembly, uiApplication, slot);
+                PrintDocument(uiApplication);
+            }
+            else if (line.StartsWith("select "))
+            {
+                uiApplication.ActiveUIDocument.Selection.SetElementIds(line.Substring(7).Split(new[] { ' ', ',' }, StringSplitOptions.RemoveEmptyEntries)
+                    .Select(id => new ElementId(long.Parse(id))).ToList());
+                Console.Out.WriteLine("selected: " + string.Join(" ", uiApplication.ActiveUIDocument.Selection.GetElementIds()));
             }
             else if (line.Length > 0)
             {
@@ -71,5 +97,15 @@ internal static class Program
 
         string message = string.Empty;
         Console.Out.WriteLine("slot " + slot + ": " + command.Execute(new ExternalCommandData(uiApplication), ref message, new ElementSet()));
+    }
+
+    private static void PrintDocument(UIApplication uiApplication)
+    {
+        Document document = uiApplication.ActiveUIDocument.Document;
+        Console.Out.WriteLine("document " + document.Title + ":");
+        foreach (Element element in new FilteredElementCollector(document))
+        {
+            Console.Out.WriteLine("  #" + element.Id + " " + element.GetType().Name + " " + element.Name);
+        }
     }
 }

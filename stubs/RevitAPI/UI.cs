@@ -1,7 +1,8 @@
 // Stand-in for Revit's Autodesk.Revit.UI: the external application, command and event contracts, the ribbon
-// (Add-Ins tab) and dockable panes, all in memory. A raised external event waits until the host runs it on its
-// API thread (ExecutePending). Registering a pane keeps its provider; SetupDockablePane, which builds a WPF page,
-// is not called.
+// (Add-Ins tab), dockable panes, documents in views and the selection, all in memory. A raised external event
+// waits until the host runs it on its API thread (ExecutePending). The active document is the one the host sets or
+// the last one opened; placing a type places one instance. Registering a pane keeps its provider;
+// SetupDockablePane, which builds a WPF page, is not called.
 using System;
 using System.Collections.Generic;
 using Autodesk.Revit.ApplicationServices;
@@ -83,9 +84,10 @@ namespace Autodesk.Revit.UI
             }
         }
 
-        /// <summary>Called by the host on its API thread when idle: runs the raised events' handlers.</summary>
-        public static void ExecutePending(UIApplication application)
+        /// <summary>Called by the host on its API thread when idle: runs the raised events' handlers; false when none was raised.</summary>
+        public static bool ExecutePending(UIApplication application)
         {
+            bool executed = false;
             while (true)
             {
                 ExternalEvent next;
@@ -93,13 +95,14 @@ namespace Autodesk.Revit.UI
                 {
                     if (pending.Count == 0)
                     {
-                        return;
+                        return executed;
                     }
 
                     next = pending.Dequeue();
                 }
 
                 next.handler.Execute(application);
+                executed = true;
             }
         }
     }
@@ -112,6 +115,42 @@ namespace Autodesk.Revit.UI
         }
 
         public Application Application { get; }
+
+        /// <summary>The document in the active view; the host sets the project it starts with.</summary>
+        public UIDocument ActiveUIDocument { get; set; }
+
+        public UIDocument OpenAndActivateDocument(string fileName)
+        {
+            return ActiveUIDocument = new UIDocument(Application.OpenDocumentFile(fileName));
+        }
+    }
+
+    public class UIDocument
+    {
+        public UIDocument(Document document)
+        {
+            Document = document;
+        }
+
+        public Document Document { get; }
+
+        public Selection.Selection Selection { get; } = new Selection.Selection();
+
+        /// <summary>The user places one instance of the type, then ends the placement.</summary>
+        public void PromptForFamilyInstancePlacement(FamilySymbol familySymbol)
+        {
+            if (!familySymbol.IsActive)
+            {
+                throw new InvalidOperationException("The family symbol is not active.");
+            }
+
+            using (Transaction transaction = new Transaction(Document, "Place"))
+            {
+                transaction.Start();
+                Document.Add(new FamilyInstance { Symbol = familySymbol });
+                transaction.Commit();
+            }
+        }
     }
 
     public class ExternalCommandData
@@ -390,5 +429,23 @@ namespace Autodesk.Revit.UI
         public bool VisibleByDefault { get; set; }
 
         public DockablePaneState InitialState { get; set; }
+    }
+}
+
+namespace Autodesk.Revit.UI.Selection
+{
+    public class Selection
+    {
+        private ICollection<ElementId> ids = new List<ElementId>();
+
+        public ICollection<ElementId> GetElementIds()
+        {
+            return new List<ElementId>(ids);
+        }
+
+        public void SetElementIds(ICollection<ElementId> elementIds)
+        {
+            ids = new List<ElementId>(elementIds);
+        }
     }
 }

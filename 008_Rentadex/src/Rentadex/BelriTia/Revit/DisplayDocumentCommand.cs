@@ -1,5 +1,6 @@
 using Autodesk.Revit.UI;
 using PSolCadProxies;
+using System;
 using System.Runtime.CompilerServices;
 
 namespace Rentadex.BelriTia.Revit;
@@ -20,15 +21,27 @@ public partial class DisplayDocumentCommand : Command
 	}
 
 	/// <summary>
-	/// Cannot run yet: it has no file to work on.
+	/// Unavailable until a file has been downloaded.
 	/// </summary>
 	public override bool CanExecute()
 	{
-		return false;
+		return GuiManager.Instance().DownloadedFile != null;
 	}
 
+	/// <summary>
+	/// Opens the downloaded document and makes it the active one. A file that cannot be opened
+	/// changes nothing.
+	/// </summary>
 	public override int Execute()
 	{
-		return 0;
+		try
+		{
+			ApplicationContext.UIContext.OpenAndActivateDocument(GuiManager.Instance().DownloadedFile);
+			return 1;
+		}
+		catch (Exception)
+		{
+			return 0;
+		}
 	}
 }

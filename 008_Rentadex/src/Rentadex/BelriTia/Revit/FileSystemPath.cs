@@ -69,5 +69,23 @@ namespace Rentadex.BelriTia.Revit
         /// The path
         /// </summary>
         private string path = String.Empty;
+
+        /// <summary>
+        /// Initializes a new instance of the <see cref="FileSystemPath"/> class.
+        /// </summary>
+        /// <param name="path">The path.</param>
+        private FileSystemPath(string path)
+        {
+            this.path = path;
+        }
+
+        /// <summary>
+        /// Gets the file name without its extension.
+        /// </summary>
+        /// <returns>The name.</returns>
+        public string GetNameWithoutExtension()
+        {
+            return Path.GetFileNameWithoutExtension(this.path);
+        }
     }
 }

@@ -189,6 +189,11 @@ namespace Rentadex.BelriTia.Revit {
 		/// </summary>
 		IList<Command> commands;
 
+		/// <summary>
+		/// The last file downloaded in the browser pane, which the commands work on; null until then.
+		/// </summary>
+		public string DownloadedFile { get; set; }
+
 		private GuiManager( Autodesk.Revit.UI.UIControlledApplication _app, Guid _paneGuid )
 		{
 			app = _app;

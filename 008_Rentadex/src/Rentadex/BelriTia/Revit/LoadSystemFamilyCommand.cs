@@ -1,5 +1,11 @@
+using Autodesk.Revit.DB;
+using Autodesk.Revit.DB.Electrical;
+using Autodesk.Revit.DB.Mechanical;
+using Autodesk.Revit.DB.Plumbing;
 using Autodesk.Revit.UI;
 using PSolCadProxies;
+using System;
+using System.Collections.Generic;
 
 namespace Rentadex.BelriTia.Revit;
 
@@ -19,15 +25,41 @@ public partial class LoadSystemFamilyCommand : Command
 	}
 
 	/// <summary>
-	/// Cannot run yet: it has no file to work on.
+	/// Unavailable until a file has been downloaded.
 	/// </summary>
 	public override bool CanExecute()
 	{
-		return false;
+		return GuiManager.Instance().DownloadedFile != null;
 	}
 
+	/// <summary>
+	/// Copies the pipe, duct and conduit types the downloaded document holds into the active
+	/// document. A file that cannot be opened changes nothing.
+	/// </summary>
 	public override int Execute()
 	{
-		return 0;
+		UIApplication uiApplication = ApplicationContext.UIContext;
+		Document document = uiApplication.ActiveUIDocument.Document;
+		try
+		{
+			Document source = uiApplication.Application.OpenDocumentFile(GuiManager.Instance().DownloadedFile);
+			List<ElementId> types = new List<ElementId>();
+			foreach (Type type in new Type[] { typeof(PipeType), typeof(DuctType), typeof(ConduitType) })
+			{
+				types.AddRange(new FilteredElementCollector(source).OfClass(type).ToElementIds());
+			}
+			using (Transaction transaction = TransactionUtils.CreateDefaultTransaction("Load system family", document))
+			{
+				transaction.Start();
+				ElementTransformUtils.CopyElements(source, types, document, Transform.Identity, new CopyPasteOptions());
+				transaction.Commit();
+			}
+			source.Close(false);
+		}
+		catch (Exception)
+		{
+			return 0;
+		}
+		return 1;
 	}
 }

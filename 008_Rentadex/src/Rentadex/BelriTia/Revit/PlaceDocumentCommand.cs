@@ -1,5 +1,8 @@
+using Autodesk.Revit.DB;
 using Autodesk.Revit.UI;
 using PSolCadProxies;
+using System;
+using System.Linq;
 using System.Runtime.CompilerServices;
 
 namespace Rentadex.BelriTia.Revit;
@@ -20,15 +23,45 @@ public partial class PlaceDocumentCommand : Command
 	}
 
 	/// <summary>
-	/// Cannot run yet: it has no file to work on.
+	/// Unavailable until a file has been downloaded.
 	/// </summary>
 	public override bool CanExecute()
 	{
-		return false;
+		return GuiManager.Instance().DownloadedFile != null;
 	}
 
+	/// <summary>
+	/// Loads the downloaded family into the active document, keeping a family of that name already
+	/// there, and starts placing its type. A file that cannot be loaded changes nothing.
+	/// </summary>
 	public override int Execute()
 	{
-		return 0;
+		string file = GuiManager.Instance().DownloadedFile;
+		UIDocument uiDocument = ApplicationContext.UIContext.ActiveUIDocument;
+		Document document = uiDocument.Document;
+		FamilySymbol symbol;
+		try
+		{
+			using (Transaction transaction = TransactionUtils.CreateDefaultTransaction("Load family", document))
+			{
+				transaction.Start();
+				Family family;
+				if (!document.LoadFamily(file, new FamilyLoadOptionsKeepExisting(), out family))
+				{
+					// kept: the family of that name already in the document
+					string name = FileSystemPath.Create(file).GetNameWithoutExtension();
+					family = new FilteredElementCollector(document).OfClass(typeof(Family)).Cast<Family>().First(existing => existing.Name == name);
+				}
+				symbol = (FamilySymbol)document.GetElement(family.GetFamilySymbolIds().First());
+				symbol.Activate();
+				transaction.Commit();
+			}
+		}
+		catch (Exception)
+		{
+			return 0;
+		}
+		uiDocument.PromptForFamilyInstancePlacement(symbol);
+		return 1;
 	}
 }

@@ -1,5 +1,9 @@
+using Autodesk.Revit.DB;
 using Autodesk.Revit.UI;
 using PSolCadProxies;
+using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Runtime.CompilerServices;
 
 namespace Rentadex.BelriTia.Revit;
@@ -20,15 +24,47 @@ public partial class ReplaceComponentsCommand : Command
 	}
 
 	/// <summary>
-	/// Cannot run yet: it has no file to work on.
+	/// Unavailable until a file has been downloaded.
 	/// </summary>
 	public override bool CanExecute()
 	{
-		return false;
+		return GuiManager.Instance().DownloadedFile != null;
 	}
 
+	/// <summary>
+	/// Loads the downloaded family, replacing one of that name, and gives the selected family
+	/// instances its type. Without a selection, or with a file that cannot be loaded, nothing
+	/// changes.
+	/// </summary>
 	public override int Execute()
 	{
-		return 0;
+		UIDocument uiDocument = ApplicationContext.UIContext.ActiveUIDocument;
+		Document document = uiDocument.Document;
+		List<FamilyInstance> instances = uiDocument.Selection.GetElementIds().Select(document.GetElement).OfType<FamilyInstance>().ToList();
+		if (instances.Count == 0)
+		{
+			return 0;
+		}
+		try
+		{
+			using (Transaction transaction = TransactionUtils.CreateDefaultTransaction("Replace components", document))
+			{
+				transaction.Start();
+				Family family;
+				document.LoadFamily(GuiManager.Instance().DownloadedFile, new FamilyLoadOptionsUpdateExisting(), out family);
+				FamilySymbol symbol = (FamilySymbol)document.GetElement(family.GetFamilySymbolIds().First());
+				symbol.Activate();
+				foreach (FamilyInstance instance in instances)
+				{
+					instance.Symbol = symbol;
+				}
+				transaction.Commit();
+			}
+		}
+		catch (Exception)
+		{
+			return 0;
+		}
+		return 1;
 	}
 }

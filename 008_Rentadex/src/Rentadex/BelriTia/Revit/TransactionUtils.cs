@@ -36,5 +36,50 @@ namespace Rentadex.BelriTia.Revit
 
             return CreateClearOnRollbackTransaction(name, document, preprocessor);
         }
+
+        /// <summary>
+        /// Creates the default failures preprocessor: warnings are deleted, errors are left to Revit.
+        /// </summary>
+        /// <returns>The preprocessor.</returns>
+        public static IFailuresPreprocessor CreateFailuresDefaultPreprocessor()
+        {
+            return new FailuresDefaultPreprocessor();
+        }
+
+        /// <summary>
+        /// Creates a transaction for a given document with the given failures preprocessor.
+        /// </summary>
+        public static Transaction CreateDefaultTransaction(string name, Document document, IFailuresPreprocessor preprocessor)
+        {
+            Transaction transaction = new Transaction(document, name);
+            transaction.SetFailureHandlingOptions(transaction.GetFailureHandlingOptions().SetFailuresPreprocessor(preprocessor));
+
+            return transaction;
+        }
+
+        /// <summary>
+        /// Creates a transaction for a given document with the given failures preprocessor that clears its
+        /// failures after a rollback.
+        /// </summary>
+        public static Transaction CreateClearOnRollbackTransaction(string name, Document document, IFailuresPreprocessor preprocessor)
+        {
+            Transaction transaction = CreateDefaultTransaction(name, document, preprocessor);
+            transaction.SetFailureHandlingOptions(transaction.GetFailureHandlingOptions().SetClearAfterRollback(true));
+
+            return transaction;
+        }
+
+        /// <summary>
+        /// Deletes the warnings of a transaction.
+        /// </summary>
+        private class FailuresDefaultPreprocessor : IFailuresPreprocessor
+        {
+            public FailureProcessingResult PreprocessFailures(FailuresAccessor failuresAccessor)
+            {
+                failuresAccessor.DeleteAllWarnings();
+
+                return FailureProcessingResult.Continue;
+            }
+        }
     }
 }
