@@ -8,14 +8,21 @@ namespace Rentadex.Tests
     /// <summary>Runs an example host under Mono with the given lines typed into it.</summary>
     internal static class Host
     {
-        public static string Run(string exe, string input, string arguments = "")
+        /// <summary>Runs in the temporary folder; environment is "NAME=VALUE" or null.</summary>
+        public static string Run(string exe, string input, string arguments = "", string environment = null)
         {
             ProcessStartInfo start = new ProcessStartInfo("mono", "\"" + Path.Combine(Path.GetDirectoryName(typeof(Host).Assembly.Location), exe) + "\" " + arguments)
             {
                 UseShellExecute = false,
                 RedirectStandardInput = true,
-                RedirectStandardOutput = true
+                RedirectStandardOutput = true,
+                WorkingDirectory = Path.GetTempPath()
             };
+            if (environment != null)
+            {
+                start.EnvironmentVariables[environment.Split('=')[0]] = environment.Substring(environment.IndexOf('=') + 1);
+            }
+
             using (Process process = Process.Start(start))
             {
                 process.StandardInput.Write(input);

@@ -1,6 +1,15 @@
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 
+/// <summary>
+/// Native part document of the maker's engine; its layout belongs to native code.
+/// </summary>
+[NativeCppClass]
+[StructLayout(LayoutKind.Sequential)]
+public struct m3dDocumentC
+{
+}
+
 namespace Rentadex.BelriTia.TeklaStructures
 {
     /// <summary>

@@ -1,10 +1,14 @@
-// Plays Tekla Structures for the plug-in: loads its [Plugin] classes and lists them by name, then reads lines:
-// "dialog <plug-in>" opens the form its [PluginUserInterface] names, "click <button>" clicks a button of the open
-// dialog, "inputs <component> <model folder>" asks for a custom component's inputs and assignments as the catalog
-// would, "quit" (or the end of input) raises the host's exit event.
+// Plays Tekla Structures for the plug-in: opens the model folder given (if any), loads the plug-in's [Plugin]
+// classes and lists them by name, then reads lines: "dialog <plug-in>" opens the form its [PluginUserInterface]
+// names, "click <button>" clicks a button of the open dialog, "inputs <component> <model folder>" asks for a custom
+// component's inputs and assignments as the catalog would, "run <plug-in>" constructs the plug-in with its data,
+// calls DefineInput (the picks are asked for on the console), calls Run, disposes it and prints the model's
+// objects, "quit" (or the end of input) raises the host's exit event. A message box the plug-in shows is printed
+// and closed, as a user clicking OK.
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using Rentadex.BelriTia.TeklaStructures;
@@ -16,8 +20,13 @@ internal static class Program
 {
     private static Form dialog;
 
-    private static void Main()
+    private static void Main(string[] args)
     {
+        if (args.Length > 0)
+        {
+            new ModelHandler().Open(args[0]);
+        }
+
         Dictionary<string, Type> plugins = typeof(ComponentItemInputUtils).Assembly.GetTypes()
             .Where(type => type.GetCustomAttributes(typeof(PluginAttribute), false).Length > 0)
             .ToDictionary(type => ((PluginAttribute)type.GetCustomAttributes(typeof(PluginAttribute), false)[0]).Name);
@@ -62,6 +71,10 @@ internal static class Program
                     Console.Out.WriteLine("assignment " + each + " = " + Parsed(each));
                 }
             }
+            else if (words[0] == "run" && words.Length > 1 && plugins.ContainsKey(words[1]))
+            {
+                Run(plugins[words[1]]);
+            }
             else
             {
                 Console.Out.WriteLine("Unknown line \"" + line + "\".");
@@ -70,6 +83,41 @@ internal static class Program
 
         Events.RaiseTeklaStructuresExit();
         Console.Out.WriteLine("Tekla Structures exits");
+    }
+
+    private static void Run(Type plugin)
+    {
+        ConstructorInfo constructor = plugin.GetConstructors()[0];
+        PluginBase instance = (PluginBase)constructor.Invoke(new[] { Activator.CreateInstance(constructor.GetParameters()[0].ParameterType) });
+        Timer user = new Timer { Interval = 100 };
+        user.Tick += (sender, e) =>
+        {
+            foreach (Form box in Application.OpenForms.Cast<Form>().Where(form => form.GetType().Name == "MessageBoxForm").ToList())
+            {
+                Console.Out.WriteLine("message box " + box.Text);
+                box.Close();
+            }
+        };
+        user.Start();
+        try
+        {
+            List<PluginBase.InputDefinition> input = instance.DefineInput();
+            Console.Out.WriteLine("run: " + instance.Run(input));
+        }
+        catch (Exception e)
+        {
+            Console.Out.WriteLine("run failed: " + e.Message);
+        }
+        finally
+        {
+            user.Dispose();
+            instance.Dispose();
+        }
+
+        foreach (ModelObject item in new Model().GetModelObjectSelector())
+        {
+            Console.Out.WriteLine("  #" + item.Identifier.ID + " " + item);
+        }
     }
 
     private static string Parsed(string assignment)

@@ -52,22 +52,6 @@ namespace Rentadex.Exchange.MdcToStp
 {
 }
 
-namespace Rentadex.Exchange.MdcToUel
-{
-}
-
-namespace Rentadex.Exchange.MdcToTsc
-{
-}
-
-namespace Rentadex.Exchange.MdcToIfc
-{
-}
-
-namespace Rentadex.Exchange.MdcToStl
-{
-}
-
 namespace Rentadex.Exchange.Catalogs
 {
 }

@@ -1,13 +1,5 @@
 // Stand-in for namespaces of Tekla Structures' Open API that the plug-in imports and takes nothing from; compiled
 // into the plug-in, since a namespace without types does not reach another assembly.
-namespace Tekla.Structures.Geometry3d
-{
-}
-
-namespace Tekla.Structures.Model.UI
-{
-}
-
 namespace Tekla.Structures.ModelInternal
 {
 }

@@ -1,6 +1,7 @@
 // Stand-in for Tekla Structures' Tekla.Structures.Plugins and Tekla.Structures.Dialog (the plug-in contract and
 // its dialog base): only the members the plug-in names.
 using System;
+using System.Collections.Generic;
 using System.Windows.Forms;
 
 namespace Tekla.Structures.Plugins
@@ -41,6 +42,30 @@ namespace Tekla.Structures.Plugins
     public abstract class PluginBase
     {
         public abstract void Dispose();
+
+        public abstract List<InputDefinition> DefineInput();
+
+        public abstract bool Run(List<InputDefinition> Input);
+
+        public class InputDefinition
+        {
+            private readonly object input;
+
+            public InputDefinition(Geometry3d.Point point)
+            {
+                input = point;
+            }
+
+            public InputDefinition(Identifier id)
+            {
+                input = id;
+            }
+
+            public object GetInput()
+            {
+                return input;
+            }
+        }
     }
 }
 

@@ -32,5 +32,21 @@ namespace Rentadex.BelriTia.TeklaStructures
             exporters.Add(exporterUEL);
         }
 
+        /// <summary>
+        /// Writes the source to the file in the format through the first exporter that supports
+        /// both; false when none does.
+        /// </summary>
+        public static bool Export(object source, string targetFilePath, string format, string inputAssignment)
+        {
+            foreach (FileExport exporter in exporters)
+            {
+                if (exporter.Supports(source, format))
+                {
+                    exporter.Export(source, targetFilePath, format, inputAssignment);
+                    return true;
+                }
+            }
+            return false;
+        }
     }
 }

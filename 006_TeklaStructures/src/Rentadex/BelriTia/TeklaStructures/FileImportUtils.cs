@@ -20,5 +20,20 @@ namespace Rentadex.BelriTia.TeklaStructures
             importers.Add(importerUEL);
         }
 
+        /// <summary>
+        /// Reads the file in the format through the first importer that supports the format; null
+        /// when none does.
+        /// </summary>
+        public static object Import(string sourceFilePath, string format, bool overwrite)
+        {
+            foreach (FileImport importer in importers)
+            {
+                if (importer.Supports(format))
+                {
+                    return importer.Import(sourceFilePath, format, overwrite);
+                }
+            }
+            return null;
+        }
     }
 }

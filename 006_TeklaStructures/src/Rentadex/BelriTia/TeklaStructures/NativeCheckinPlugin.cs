@@ -93,5 +93,18 @@ namespace Rentadex.BelriTia.TeklaStructures
             // while the context is still being released.
             GC.KeepAlive(this);
         }
+
+        public override System.Collections.Generic.List<InputDefinition> DefineInput()
+        {
+            return PluginState.PickObjects("Pick the objects to check in");
+        }
+
+        /// <summary>
+        /// Exports the picked objects in the native formats, TSC and UEL, for the check-in.
+        /// </summary>
+        public override bool Run(System.Collections.Generic.List<InputDefinition> Input)
+        {
+            return PluginState.ExportObjects(Input, "CNSNatCheckin", "TSC", "UEL");
+        }
     }
 }

@@ -221,5 +221,34 @@ namespace Rentadex.BelriTia.TeklaStructures
             }
         }
 
+        /// <summary>
+        /// The folder of the profile files: the profile's own folder in the temporary folder.
+        /// </summary>
+        private static unsafe string GetTemporaryFilesDirectory(m3dDocumentC* mMetaDocument)
+        {
+            return Path.Combine(Path.GetTempPath(), GetProfileName(mMetaDocument));
+        }
+
+        /// <summary>
+        /// The profile's name: the part document's name, which is also the shape's name in the
+        /// catalogue.
+        /// </summary>
+        private static unsafe string GetProfileName(m3dDocumentC* mMetaDocument)
+        {
+            return Module1.GetDocumentValue(mMetaDocument, "Name");
+        }
+
+        private static unsafe string GetMacroName(m3dDocumentC* mMetaDocument)
+        {
+            return GetProfileName(mMetaDocument) + ".cs";
+        }
+
+        /// <summary>
+        /// Writes the part document's shape to the profile file that the macro imports.
+        /// </summary>
+        private static unsafe void ExportProfileFile(m3dDocumentC* mMetaDocument, string profileFilePath)
+        {
+            File.WriteAllText(profileFilePath, Module1.GetDocumentValue(mMetaDocument, "Shape") ?? string.Empty);
+        }
     }
 }

@@ -79,5 +79,41 @@ namespace Rentadex.BelriTia.TeklaStructures
             // Holds the instance alive until the release above has completed.
             GC.KeepAlive(this);
         }
+
+        public unsafe ReplacePlugin(PluginData _data)
+        {
+            d = null;
+            data = _data;
+            model = new Tekla.Structures.Model.Model();
+        }
+
+        public override System.Collections.Generic.List<InputDefinition> DefineInput()
+        {
+            return PluginState.PickObjects("Pick the objects to replace");
+        }
+
+        /// <summary>
+        /// Imports the catalog part and puts it in place of each picked part: inserted at the
+        /// part's start, the part deleted.
+        /// </summary>
+        public override bool Run(System.Collections.Generic.List<InputDefinition> Input)
+        {
+            foreach (InputDefinition definition in Input)
+            {
+                Beam picked = model.SelectModelObject((Tek.Identifier)definition.GetInput()) as Beam;
+                if (picked == null)
+                {
+                    continue;
+                }
+                Beam part = PluginState.ImportCatalogPart(picked.StartPoint);
+                if (part == null)
+                {
+                    return false;
+                }
+                part.Insert();
+                picked.Delete();
+            }
+            return model.CommitChanges();
+        }
     }
 }

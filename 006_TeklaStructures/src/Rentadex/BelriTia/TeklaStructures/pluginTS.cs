@@ -74,6 +74,27 @@ namespace Rentadex.BelriTia.TeklaStructures
             System.GC.SuppressFinalize(this);
             System.GC.KeepAlive(this);
         }
+
+        public override System.Collections.Generic.List<InputDefinition> DefineInput()
+        {
+            System.Collections.Generic.List<InputDefinition> input = new System.Collections.Generic.List<InputDefinition>();
+            input.Add(new InputDefinition(new Picker().PickPoint("Pick the insertion point")));
+            return input;
+        }
+
+        /// <summary>
+        /// Imports the catalog part and inserts it at the picked point.
+        /// </summary>
+        public override bool Run(System.Collections.Generic.List<InputDefinition> Input)
+        {
+            Beam part = PluginState.ImportCatalogPart((Point)Input[0].GetInput());
+            if (part == null)
+            {
+                return false;
+            }
+            part.Insert();
+            return model.CommitChanges();
+        }
     }
 
     internal class GuiHandler : IDisposable
