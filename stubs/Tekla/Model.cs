@@ -115,6 +115,29 @@ namespace Tekla.Structures.Model
         }
     }
 
+    public class Brep : Part
+    {
+    }
+
+    public class BaseComponent : ModelObject
+    {
+    }
+
+    /// <summary>A custom part: a component that is one part, of an assembly of its own.</summary>
+    public class CustomPart : BaseComponent
+    {
+        private readonly Assembly assembly = new Assembly();
+
+        public Assembly GetAssembly()
+        {
+            return assembly;
+        }
+    }
+
+    public class Assembly : ModelObject
+    {
+    }
+
     public class ModelInfo
     {
         public string ModelPath { get; internal set; }
