@@ -13,14 +13,6 @@ using scripting.caxsorter;
 internal partial class Module1
 {
 	/// <summary>
-	/// Sized native free. Callers must pass the exact byte count the block was allocated with,
-	/// because the size goes to the native deallocator as given. PreserveSig keeps the native
-	/// signature, so no HRESULT is turned into an exception.
-	/// </summary>
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	internal unsafe static extern void delete(void* pointer, ulong size);
-
-	/// <summary>
 	/// Identity pass-through: returns the same pointer with no copy and no null check, so null in
 	/// gives null out. The same holds for every single-argument method here that returns its
 	/// argument.

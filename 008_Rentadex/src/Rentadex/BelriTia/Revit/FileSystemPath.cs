@@ -87,5 +87,42 @@ namespace Rentadex.BelriTia.Revit
         {
             return Path.GetFileNameWithoutExtension(this.path);
         }
+
+        /// <summary>
+        /// Determines whether the path names a folder.
+        /// </summary>
+        /// <returns><c>true</c> if it is a folder.</returns>
+        public bool IsDirectory()
+        {
+            return Directory.Exists(this.path);
+        }
+
+        /// <summary>
+        /// Determines whether the path names a file.
+        /// </summary>
+        /// <returns><c>true</c> if it is a file.</returns>
+        public bool IsFile()
+        {
+            return File.Exists(this.path);
+        }
+
+        /// <summary>
+        /// Determines whether a file or folder stands at the path.
+        /// </summary>
+        /// <returns><c>true</c> if it exists.</returns>
+        public bool Exists()
+        {
+            return this.IsFile() || this.IsDirectory();
+        }
+
+        /// <summary>
+        /// Appends a name to the path.
+        /// </summary>
+        /// <param name="name">The name.</param>
+        /// <returns>The new filesystem path.</returns>
+        public FileSystemPath Append(string name)
+        {
+            return new FileSystemPath(Path.Combine(this.path, name));
+        }
     }
 }
