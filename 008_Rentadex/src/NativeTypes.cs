@@ -133,6 +133,11 @@ namespace Rentadex.BelriTia.Revit
     [NativeCppClass, StructLayout(LayoutKind.Sequential)] internal struct iq { public struct __l2 { public struct bdi { } } }
 }
 
+namespace caxsys
+{
+    [NativeCppClass, StructLayout(LayoutKind.Sequential)] public struct FittingDocument { }
+}
+
 namespace msclr.interop.details
 {
     [NativeCppClass, StructLayout(LayoutKind.Sequential)] internal struct of { }
@@ -177,6 +182,8 @@ namespace scripting.caxclasses
     [NativeCppClass, StructLayout(LayoutKind.Sequential)] internal struct ConnectorCategoriesEnumAttribute { }
     [NativeCppClass, StructLayout(LayoutKind.Sequential)] internal struct ConnectorShapes { }
     [NativeCppClass, StructLayout(LayoutKind.Sequential)] internal struct ConnectorShapesEnumAttribute { }
+    [NativeCppClass, StructLayout(LayoutKind.Sequential)] public struct ConstantStraightPipePartShape { }
+    [NativeCppClass, StructLayout(LayoutKind.Sequential)] public struct ContinuingStraightPipePartShape { }
     [NativeCppClass, StructLayout(LayoutKind.Sequential)] internal struct ConversionPipeFittingDescription { }
     [NativeCppClass, StructLayout(LayoutKind.Sequential)] internal struct CrossPipeFittingDescription { }
     [NativeCppClass, StructLayout(LayoutKind.Sequential)] internal struct CylinderAttribute { }
@@ -229,7 +236,7 @@ namespace scripting.caxclasses
     [NativeCppClass, StructLayout(LayoutKind.Sequential)] internal struct PartDescriptionCategories { }
     [NativeCppClass, StructLayout(LayoutKind.Sequential)] internal struct PipeAccessoryPipePartDescription { }
     [NativeCppClass, StructLayout(LayoutKind.Sequential)] internal struct PipeAccessoryTypes { }
-    [NativeCppClass, StructLayout(LayoutKind.Sequential)] internal struct PipeBranchDescription { }
+    [NativeCppClass, StructLayout(LayoutKind.Sequential)] public struct PipeBranchDescription { }
     [NativeCppClass, StructLayout(LayoutKind.Sequential)] internal struct PipeBranchDescriptionAttribute { }
     [NativeCppClass, StructLayout(LayoutKind.Sequential)] internal struct PipeBranchDescriptionShapePolymorphicAttribute { }
     [NativeCppClass, StructLayout(LayoutKind.Sequential)] internal struct PipeBranchLocation { }
@@ -270,6 +277,7 @@ namespace scripting.caxclasses
     [NativeCppClass, StructLayout(LayoutKind.Sequential)] internal struct PipePartDescriptionAttribute { }
     [NativeCppClass, StructLayout(LayoutKind.Sequential)] internal struct PipePartPhysicalProperties { }
     [NativeCppClass, StructLayout(LayoutKind.Sequential)] internal struct PipePartPhysicalPropertiesAttribute { }
+    [NativeCppClass, StructLayout(LayoutKind.Sequential)] public struct PipePartShape { }
     [NativeCppClass, StructLayout(LayoutKind.Sequential)] internal struct PipePartTypes { }
     [NativeCppClass, StructLayout(LayoutKind.Sequential)] internal struct PipePartTypesEnumAttribute { }
     [NativeCppClass, StructLayout(LayoutKind.Sequential)] internal struct PipeSegmentPipePartDescription { }
@@ -333,7 +341,7 @@ namespace scripting.caxclasses
     [NativeCppClass, StructLayout(LayoutKind.Sequential)] internal struct RectangularElectricalConnectorShapeAttribute { }
     [NativeCppClass, StructLayout(LayoutKind.Sequential)] internal struct RectangularOpening { }
     [NativeCppClass, StructLayout(LayoutKind.Sequential)] internal struct RectangularReducingStraightPipePartShapeAttribute { }
-    [NativeCppClass, StructLayout(LayoutKind.Sequential)] internal struct ReducingStraightPipePartShape { }
+    [NativeCppClass, StructLayout(LayoutKind.Sequential)] public struct ReducingStraightPipePartShape { }
     [NativeCppClass, StructLayout(LayoutKind.Sequential)] internal struct ReducingStraightPipePartShapeAttribute { }
     [NativeCppClass, StructLayout(LayoutKind.Sequential)] internal struct ReferencePositionValueRequest { }
     [NativeCppClass, StructLayout(LayoutKind.Sequential)] internal struct RepresentationCollectionRequestAttribute { }

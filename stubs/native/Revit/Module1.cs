@@ -1,5 +1,6 @@
-// Stand-in for the lost native half of the Revit add-in (compiled into it): the window messages that wake Revit
-// and the engine's sleep. Plain: there is no Revit main window to wake here, so a message is dropped.
+// Stand-in for the lost native half of the Revit add-in (compiled into it): the window messages that wake Revit,
+// the engine's sleep and the progress adapter. Plain: there is no Revit main window to wake here, so a message is
+// dropped; progress is written to the console.
 using System.Threading;
 
 internal partial class Module1
@@ -17,5 +18,19 @@ internal partial class Module1
     internal static void mzComSleep(uint milliseconds, int flags, long reserved)
     {
         Thread.Sleep((int)milliseconds);
+    }
+
+    internal static unsafe void SetProgressMessage(Rentadex.BelriTia.Revit.ProgressAdapter* adapter, string message)
+    {
+        System.Console.Out.WriteLine("progress: " + message);
+    }
+
+    internal static unsafe void SetProgressRange(Rentadex.BelriTia.Revit.ProgressAdapter* adapter, double minValue, double maxValue)
+    {
+        System.Console.Out.WriteLine("progress range: " + minValue + " to " + maxValue);
+    }
+
+    internal static unsafe void cfow(Rentadex.BelriTia.Revit.ProgressAdapter* adapter)
+    {
     }
 }

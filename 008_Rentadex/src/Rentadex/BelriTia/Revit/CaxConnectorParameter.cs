@@ -233,5 +233,27 @@ namespace Rentadex.BelriTia.Revit {
 			}
 		}
 
+		/// <summary>
+		/// Binds a parameter to a value expression.
+		/// </summary>
+		public void AddBinding( string parameterName, string value )
+		{
+			bindings[parameterName] = value;
+		}
+
+		/// <summary>
+		/// True when every configuration gives the parameter the same value.
+		/// </summary>
+		public bool IsConstantInAllConfigurations( string parameterName )
+		{
+			string first = null;
+			foreach( CaxConnectorParameterValue value in get_Parameter( parameterName ).Configurations ) {
+				first = first ?? value.Value;
+				if( first != value.Value ) {
+					return false;
+				}
+			}
+			return true;
+		}
 	}
 }

@@ -68,5 +68,20 @@ namespace Rentadex.BelriTia.Revit {
 				return result;
 			}
 		}
+
+		/// <summary>
+		/// True when every configuration places the parameter at the same value.
+		/// </summary>
+		public bool IsConstantInAllConfigurations( string parameterName )
+		{
+			double? first = null;
+			foreach( CaxConnectorPlacement placement in configurations.Values ) {
+				first = first ?? placement[parameterName];
+				if( !MathUtils.EqualEpsilon( first.Value, placement[parameterName] ) ) {
+					return false;
+				}
+			}
+			return true;
+		}
 	}
 }

@@ -76,5 +76,30 @@ namespace Rentadex.BelriTia.Revit
         private IList<CaxExtractionBodyParameter> parametersList;
         private IDictionary<string, int> parametersTable;
         private IDictionary<string, string> bindings;
+
+        /// <summary>
+        /// Binds a parameter to a value expression.
+        /// </summary>
+        public void AddBinding(string parameterName, string value)
+        {
+            bindings[parameterName] = value;
+        }
+
+        /// <summary>
+        /// True when every configuration gives the parameter the same value.
+        /// </summary>
+        public bool IsConstantInAllConfigurations(string parameterName)
+        {
+            string first = null;
+            foreach (CaxExtractionBodyParameterValue value in get_Parameter(parameterName).Configurations)
+            {
+                first = first ?? value.Value;
+                if (first != value.Value)
+                {
+                    return false;
+                }
+            }
+            return true;
+        }
     }
 }

@@ -56,5 +56,22 @@ namespace Rentadex.BelriTia.Revit
 
         private IDictionary<string, CaxExtractionBodyPlacement> configurations;
         private IDictionary<string, string> bindings;
+
+        /// <summary>
+        /// True when every configuration places the parameter at the same value.
+        /// </summary>
+        public bool IsConstantInAllConfigurations(string parameterName)
+        {
+            double? first = null;
+            foreach (CaxExtractionBodyPlacement placement in configurations.Values)
+            {
+                first = first ?? placement[parameterName];
+                if (!MathUtils.EqualEpsilon(first.Value, placement[parameterName]))
+                {
+                    return false;
+                }
+            }
+            return true;
+        }
     }
 }

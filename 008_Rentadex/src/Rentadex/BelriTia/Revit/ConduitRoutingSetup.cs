@@ -9,6 +9,6 @@ namespace Rentadex.BelriTia.Revit
         /// <summary>
         /// Conduit setups keep no flange or conversion lists, unlike pipe and duct setups.
         /// </summary>
-        public ConduitType Conduit => base.Segment;
+        public ConduitType Conduit => (ConduitType)base.Segment;
     }
 }

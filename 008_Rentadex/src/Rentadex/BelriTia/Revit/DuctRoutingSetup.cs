@@ -23,7 +23,7 @@ namespace Rentadex.BelriTia.Revit
             dhpk = new Dictionary<string, FittingInfo>();
         }
 
-        public DuctType Duct => base.Segment;
+        public DuctType Duct => (DuctType)base.Segment;
 
         public IDictionary<string, FittingInfo> ConversionRoundToRectangular
         {

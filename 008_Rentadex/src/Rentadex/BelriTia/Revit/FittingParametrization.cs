@@ -256,5 +256,54 @@ namespace Rentadex.BelriTia.Revit
             // Shares the helper with rectangular branches.
             return GetWidthHeightConstantStraightBranchParametrization(branch);
         }
+
+        /// <summary>
+        /// The family parameter values of a shape. The shapes' layout belongs to the native engine,
+        /// which read them; the helpers below hand back an empty set of values.
+        /// </summary>
+        protected unsafe IDictionary<string, double> GetWidthHeightConstantStraightMainLineParametrization(PipePartShape* shape)
+        {
+            return new Dictionary<string, double>();
+        }
+
+        protected unsafe IDictionary<string, double> GetWidthHeightConstantStraightExMainLineParametrization(PipePartShape* shape)
+        {
+            return new Dictionary<string, double>();
+        }
+
+        protected unsafe IDictionary<string, double> GetWidthHeightReducingStraightMainLineParametrization(PipePartShape* shape)
+        {
+            return new Dictionary<string, double>();
+        }
+
+        protected unsafe IDictionary<string, double> GetWidthHeightConstantBendMainLineParametrization(PipePartShape* shape)
+        {
+            return new Dictionary<string, double>();
+        }
+
+        protected unsafe IDictionary<string, double> GetWidthHeightTerminatingMainLineParametrization(PipePartShape* shape)
+        {
+            return new Dictionary<string, double>();
+        }
+
+        protected unsafe IDictionary<string, double> GetRoundToWidthHeightStraightMainLineParametrization(PipePartShape* shape)
+        {
+            return new Dictionary<string, double>();
+        }
+
+        protected unsafe IDictionary<string, double> GetWidthHeightToWidthHeightStraightMainLineParametrization(PipePartShape* shape)
+        {
+            return new Dictionary<string, double>();
+        }
+
+        protected unsafe IDictionary<string, double> GetContinuingStraightMainLineParametrization(ContinuingStraightPipePartShape* shape)
+        {
+            return new Dictionary<string, double>();
+        }
+
+        protected unsafe IDictionary<string, double> GetWidthHeightConstantStraightBranchParametrization(PipeBranchDescription* shape)
+        {
+            return new Dictionary<string, double>();
+        }
     }
 }

@@ -62,4 +62,28 @@ public class InteractiveProgressItem : ProgressItem
 			}
 		}
 	}
+
+	/// <summary>
+	/// Shown by the native progress adapter.
+	/// </summary>
+	public unsafe override void SetMessage(string message)
+	{
+		Module1.SetProgressMessage(adapter, message);
+		GC.KeepAlive(this);
+	}
+
+	public unsafe override void SetRange(double minValue, double maxValue)
+	{
+		Module1.SetProgressRange(adapter, minValue, maxValue);
+		GC.KeepAlive(this);
+	}
+
+	/// <summary>
+	/// A range from zero to the value.
+	/// </summary>
+	public unsafe override void SetRange(double value)
+	{
+		Module1.SetProgressRange(adapter, 0.0, value);
+		GC.KeepAlive(this);
+	}
 }

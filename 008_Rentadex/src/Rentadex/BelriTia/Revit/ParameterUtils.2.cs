@@ -7,7 +7,7 @@ namespace Rentadex.BelriTia.Revit
     /// <summary>
     /// Provides utilities for the processing of Revit parameters.
     /// </summary>
-    public static class ParameterUtils
+    public static partial class ParameterUtils
     {
         /// <summary>
         /// Gets the shared parameters.

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Rentadex.BelriTia.Revit.Properties;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.ApplicationServices;
 
@@ -9,9 +8,7 @@ namespace Rentadex.BelriTia.Revit
 /// Holds process-wide static state shared by every caller; the dictionaries are not synchronized,
 /// so concurrent writes from several threads are not guarded here.
 /// </summary>
-public static class ParameterUtils {
-	private static IDictionary<string, ExternalDefinition> sharedParameters = new Dictionary<string , ExternalDefinition>();
-	private static IDictionary<string, string> groupMappings = new Dictionary<string , string>();
+public static partial class ParameterUtils {
 	/// <summary>
 	/// Fills the map once, before first use of the class; keys are exact and case-sensitive, so an
 	/// unlisted code finds no entry.

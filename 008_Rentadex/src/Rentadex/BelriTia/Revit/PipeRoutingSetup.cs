@@ -13,7 +13,7 @@ namespace Rentadex.BelriTia.Revit
             dhtp = new Dictionary<string, FittingInfo>();
         }
 
-        public PipeType Pipe => base.Segment;
+        public PipeType Pipe => (PipeType)base.Segment;
 
         public IDictionary<string, FittingInfo> Flange
         {

@@ -7,9 +7,8 @@ namespace Rentadex.BelriTia.Revit
     {
         /// <summary>
         /// Keyed by the unit text as it appears in catalog data. The default comparer is ordinal
-        /// and case-sensitive, so "MPa" does not find "mpa". Most keys are lower-case, but "N/mm^2"
-        /// and "U/min" are not, so callers cannot simply lower-case their input and expect every
-        /// entry to match.
+        /// and case-sensitive, so "MPa" does not find "mpa". All keys are lower-case, so callers
+        /// lower-case their input.
         /// </summary>
         private static IDictionary<string, RevitUnitConversion> converters = new Dictionary<string, RevitUnitConversion>();
         /// <summary>
@@ -35,7 +34,7 @@ namespace Rentadex.BelriTia.Revit
             converters["dm"] = new RevitUnitConversion(UnitTypeId.Decimeters, 1, 0);
             converters["cm"] = new RevitUnitConversion(UnitTypeId.Centimeters, 1, 0);
             converters["mm"] = new RevitUnitConversion(UnitTypeId.Millimeters, 1, 0);
-            converters["µm"] = new RevitUnitConversion(UnitTypeId.Millimeters, 1000, 0);
+            converters["µm"] = new RevitUnitConversion(UnitTypeId.Millimeters, 0.001, 0);
             converters["feet"] = new RevitUnitConversion(UnitTypeId.Feet, 1, 0);
             converters["inch"] = new RevitUnitConversion(UnitTypeId.Inches, 1, 0);
             // Tenths of an inch are scaled into whole inches, so 25 inch/10 becomes 2.5 in.
@@ -83,19 +82,19 @@ namespace Rentadex.BelriTia.Revit
             // block.
             converters["km³"] = new RevitUnitConversion(UnitTypeId.CubicMeters, 1e9, 0);
             converters["m³"] = new RevitUnitConversion(UnitTypeId.CubicMeters, 1, 0);
-            converters["dm³"] = new RevitUnitConversion(UnitTypeId.CubicCentimeters, 100, 0);
+            converters["dm³"] = new RevitUnitConversion(UnitTypeId.CubicCentimeters, 1000, 0);
             converters["cm³"] = new RevitUnitConversion(UnitTypeId.CubicCentimeters, 1, 0);
             converters["mm³"] = new RevitUnitConversion(UnitTypeId.CubicMillimeters, 1, 0);
 
             converters["km^3"] = new RevitUnitConversion(UnitTypeId.CubicMeters, 1e9, 0);
             converters["m^3"] = new RevitUnitConversion(UnitTypeId.CubicMeters, 1, 0);
-            converters["dm^3"] = new RevitUnitConversion(UnitTypeId.CubicCentimeters, 100, 0);
+            converters["dm^3"] = new RevitUnitConversion(UnitTypeId.CubicCentimeters, 1000, 0);
             converters["cm^3"] = new RevitUnitConversion(UnitTypeId.CubicCentimeters, 1, 0);
             converters["mm^3"] = new RevitUnitConversion(UnitTypeId.CubicMillimeters, 1, 0);
 
             converters["km3"] = new RevitUnitConversion(UnitTypeId.CubicMeters, 1e9, 0);
             converters["m3"] = new RevitUnitConversion(UnitTypeId.CubicMeters, 1, 0);
-            converters["dm3"] = new RevitUnitConversion(UnitTypeId.CubicCentimeters, 1e4, 0);
+            converters["dm3"] = new RevitUnitConversion(UnitTypeId.CubicCentimeters, 1000, 0);
             converters["cm3"] = new RevitUnitConversion(UnitTypeId.CubicCentimeters, 1, 0);
             converters["mm3"] = new RevitUnitConversion(UnitTypeId.CubicMillimeters, 1, 0);
 
@@ -119,7 +118,7 @@ namespace Rentadex.BelriTia.Revit
             converters["lb."] = new RevitUnitConversion(UnitTypeId.PoundsMass, 1, 0);
             #endregion
             #region Time
-            converters["weeks"] = new RevitUnitConversion(UnitTypeId.Hours, 288, 0);
+            converters["weeks"] = new RevitUnitConversion(UnitTypeId.Hours, 24 * 7, 0);
             // Days go to hours, so 2 days times 24 gives 48 h. "d" below uses the same factor.
             converters["days"] = new RevitUnitConversion(UnitTypeId.Hours, 24, 0);
             converters["hrs"] = new RevitUnitConversion(UnitTypeId.Hours, 1, 0);
@@ -172,7 +171,7 @@ namespace Rentadex.BelriTia.Revit
             // So 1000 mmws gives about 0.098 bar.
             converters["mmws"] = new RevitUnitConversion(UnitTypeId.Bars, 0.0000980665, 0);
             converters["mm w.c."] = new RevitUnitConversion(UnitTypeId.Bars, 0.0000980665, 0);
-            converters["N/mm^2"] = new RevitUnitConversion(UnitTypeId.Pascals, 0.000001, 0);
+            converters["n/mm^2"] = new RevitUnitConversion(UnitTypeId.Pascals, 1e6, 0);
             #endregion
             #region Velocity
             converters["km/h"] = new RevitUnitConversion(UnitTypeId.KilometersPerHour, 1, 0);
@@ -245,12 +244,11 @@ namespace Rentadex.BelriTia.Revit
             #endregion
             #region Rotation
             // Per-hour and per-minute rates are brought to cycles per second. For example, 1500
-            // 1/min divided by 60 gives 25 Hz. "U/min" uses the same factor and keeps its
-            // upper-case U.
+            // 1/min divided by 60 gives 25 Hz. "u/min" uses the same factor.
             converters["1/h"] = new RevitUnitConversion(UnitTypeId.CyclesPerSecond, 1.0 / 3600, 0);
             converters["1/min"] = new RevitUnitConversion(UnitTypeId.CyclesPerSecond, 1.0 / 60, 0);
             converters["1/s"] = new RevitUnitConversion(UnitTypeId.CyclesPerSecond, 1, 0);
-            converters["U/min"] = new RevitUnitConversion(UnitTypeId.CyclesPerSecond, 1.0 / 60, 0);
+            converters["u/min"] = new RevitUnitConversion(UnitTypeId.CyclesPerSecond, 1.0 / 60, 0);
             converters["sec-1"] = new RevitUnitConversion(UnitTypeId.CyclesPerSecond, 1, 0);
             #endregion
             #region Dynamic Viscosity
@@ -280,12 +278,12 @@ namespace Rentadex.BelriTia.Revit
 
             converters["w/m k"] = new RevitUnitConversion(UnitTypeId.WattsPerMeterKelvin, 1, 0);
             converters["w/(m k)"] = new RevitUnitConversion(UnitTypeId.WattsPerMeterKelvin, 1, 0);
-            converters["mw/m k"] = new RevitUnitConversion(UnitTypeId.WattsPerMeterKelvin, 1000, 0);
-            converters["10^-3w/m k"] = new RevitUnitConversion(UnitTypeId.WattsPerMeterKelvin, 1000, 0);
+            converters["mw/m k"] = new RevitUnitConversion(UnitTypeId.WattsPerMeterKelvin, 0.001, 0);
+            converters["10^-3w/m k"] = new RevitUnitConversion(UnitTypeId.WattsPerMeterKelvin, 0.001, 0);
 
             converters["w/m2 k"] = new RevitUnitConversion(UnitTypeId.WattsPerSquareMeterKelvin, 1, 0);
-            converters["mw/m2 k"] = new RevitUnitConversion(UnitTypeId.WattsPerSquareMeterKelvin, 1000, 0);
-            converters["10^-3w/m2 k"] = new RevitUnitConversion(UnitTypeId.WattsPerSquareMeterKelvin, 1000, 0);
+            converters["mw/m2 k"] = new RevitUnitConversion(UnitTypeId.WattsPerSquareMeterKelvin, 0.001, 0);
+            converters["10^-3w/m2 k"] = new RevitUnitConversion(UnitTypeId.WattsPerSquareMeterKelvin, 0.001, 0);
 
             converters["n/m"] = new RevitUnitConversion(UnitTypeId.NewtonsPerMeter, 1, 0);
 
@@ -406,7 +404,7 @@ namespace Rentadex.BelriTia.Revit
             parameterTypes["m w.c."] = "PipingPressure";
             parameterTypes["mmws"] = "PipingPressure";
             parameterTypes["mm w.c."] = "PipingPressure";
-            parameterTypes["N/mm^2"] = "PipingPressure";
+            parameterTypes["n/mm^2"] = "PipingPressure";
             parameterTypes["km/h"] = "Speed";
             parameterTypes["m/s"] = "Speed";
             parameterTypes["m/sec"] = "Speed";
@@ -455,7 +453,7 @@ namespace Rentadex.BelriTia.Revit
             parameterTypes["1/h"] = "Rotation";
             parameterTypes["1/min"] = "Rotation";
             parameterTypes["1/s"] = "Rotation";
-            parameterTypes["U/min"] = "Rotation";
+            parameterTypes["u/min"] = "Rotation";
             parameterTypes["sec-1"] = "Rotation";
             parameterTypes["cp"] = "PipingViscosity";
             parameterTypes["kg/m s"] = "PipingViscosity";
@@ -473,8 +471,8 @@ namespace Rentadex.BelriTia.Revit
             parameterTypes["va"] = "ElectricalPower";
             parameterTypes["w"] = "ElectricalPower";
             parameterTypes["kw"] = "ElectricalPower";
-            parameterTypes["btu/h"] = "HVACPower";
-            parameterTypes["btu/s"] = "HVACPower";
+            parameterTypes["btu/h"] = "HvacPower";
+            parameterTypes["btu/s"] = "HvacPower";
             parameterTypes["w/m k"] = "Number";
             parameterTypes["w/(m k)"] = "Number";
             parameterTypes["mw/m k"] = "Number";
@@ -485,12 +483,83 @@ namespace Rentadex.BelriTia.Revit
             parameterTypes["n/m"] = "Number";
             parameterTypes["kj/(m2*k)"] = "Number";
             parameterTypes["w/(m2*k)"] = "Number";
-            parameterTypes["j/g c"] = "HVACSpecificHeat";
-            parameterTypes["j/(g °c)"] = "HVACSpecificHeat";
-            parameterTypes["ng/pa s m2"] = "HVACPermeability";
-            parameterTypes["ng/pa s m²"] = "HVACPermeability";
+            parameterTypes["j/g c"] = "SpecificHeat";
+            parameterTypes["j/(g °c)"] = "SpecificHeat";
+            parameterTypes["ng/pa s m2"] = "Permeability";
+            parameterTypes["ng/(pa s m²)"] = "Permeability";
             parameterTypes["1/c"] = "Number";
             #endregion
+        }
+
+        /// <summary>
+        /// A catalog value is handed to the host as if it were in RevitUnitType; the host result
+        /// is then multiplied by Factor, and Offset is added.
+        /// </summary>
+        private struct RevitUnitConversion
+        {
+            public ForgeTypeId RevitUnitType;
+
+            public double Factor;
+
+            public double Offset;
+
+            public RevitUnitConversion(ForgeTypeId revitUnitType, double factor, double offset)
+            {
+                RevitUnitType = revitUnitType;
+                Factor = factor;
+                Offset = offset;
+            }
+        }
+
+        /// <summary>
+        /// Converts the given value from the specified unit to Revit's internal units; an unknown
+        /// unit leaves the value unchanged.
+        /// </summary>
+        /// <param name="pUnitSymbol">the unit symbol of the unit in which the value is given</param>
+        /// <param name="value">the value to be converted</param>
+        /// <returns>the value in Revit's internal units</returns>
+        public static double ConvertToInternalUnits(string pUnitSymbol, double value)
+        {
+            RevitUnitConversion conv;
+            if (converters.TryGetValue(pUnitSymbol.ToLowerInvariant(), out conv))
+            {
+                return UnitUtils.ConvertToInternalUnits(value, conv.RevitUnitType) * conv.Factor + conv.Offset;
+            }
+
+            return value;
+        }
+
+        /// <summary>
+        /// Converts the given value from Revit's internal units to the specified unit; an unknown
+        /// unit leaves the value unchanged.
+        /// </summary>
+        /// <param name="pUnitSymbol">the unit symbol of the unit to which the value should be converted</param>
+        /// <param name="value">the value to be converted</param>
+        /// <returns>the value in the specified unit</returns>
+        public static double ConvertFromInternalUnits(string pUnitSymbol, double value)
+        {
+            RevitUnitConversion conv;
+            if (converters.TryGetValue(pUnitSymbol.ToLowerInvariant(), out conv))
+            {
+                return UnitUtils.ConvertFromInternalUnits(value - conv.Offset, conv.RevitUnitType) / conv.Factor;
+            }
+
+            return value;
+        }
+
+        /// <summary>
+        /// Returns the parameter kind (a SpecTypeId name) for a unit symbol; "Number" for an
+        /// unknown one.
+        /// </summary>
+        public static string GetMatchingParameterType(string pUnitSymbol)
+        {
+            string parameterType;
+            if (parameterTypes.TryGetValue(pUnitSymbol.ToLowerInvariant(), out parameterType))
+            {
+                return parameterType;
+            }
+
+            return "Number";
         }
     }
 }
