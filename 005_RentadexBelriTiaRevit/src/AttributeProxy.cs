@@ -25,5 +25,20 @@ namespace Rentadex.BelriTia.Revit
         public abstract Int32 SetValue(Object value);
         [return: MarshalAs(UnmanagedType.U1)]
         public abstract Boolean IsReadOnly();
+
+        protected AttributeProxy(ScriptingRootProxy _scriptingRoot, Document _document)
+            : base(_scriptingRoot.Helper)
+        {
+            scriptingRoot = _scriptingRoot;
+            document = _document;
+        }
+
+        /// <summary>
+        /// Attributes are ordered by name.
+        /// </summary>
+        public Int32 CompareTo(AttributeProxy other)
+        {
+            return String.CompareOrdinal(GetName(), other.GetName());
+        }
     };
 }

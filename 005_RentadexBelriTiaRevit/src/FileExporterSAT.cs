@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using System.IO;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.UI;
 using Autodesk.Revit.UI.Events;
@@ -17,5 +19,19 @@ namespace Rentadex.BelriTia.Revit
         }
 
         #endregion
+
+        public override bool Supports(string format)
+        {
+            return string.Equals(format, "SAT", System.StringComparison.OrdinalIgnoreCase);
+        }
+
+        /// <summary>
+        /// Writes the document as a SAT file at the path; Revit's dialogs during the export are
+        /// answered.
+        /// </summary>
+        public override void Export(Document document, string filePath, IDictionary<string, string> options)
+        {
+            document.Export(Path.GetDirectoryName(Path.GetFullPath(filePath)), Path.GetFileNameWithoutExtension(filePath), new List<ElementId>(), new SATExportOptions());
+        }
     }
 }

@@ -11,5 +11,11 @@ namespace Rentadex.BelriTia.Revit
         /// layout.
         /// </summary>
         public abstract string Execute(IntPtr queryPtr, IntPtr userDataPtr);
+
+        protected SelectionQueryCallbackProxy(ScriptingRootProxy _scriptingRoot)
+            : base(_scriptingRoot.Helper)
+        {
+            scriptingRoot = _scriptingRoot;
+        }
     }
 }

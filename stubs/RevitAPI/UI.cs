@@ -116,6 +116,9 @@ namespace Autodesk.Revit.UI
 
         public Application Application { get; }
 
+        /// <summary>The main window's place on the screen.</summary>
+        public Rectangle MainWindowExtents { get; set; } = new Rectangle(0, 0, 1280, 1024);
+
         /// <summary>The document in the active view; the host sets the project it starts with.</summary>
         public UIDocument ActiveUIDocument { get; set; }
 
@@ -123,6 +126,10 @@ namespace Autodesk.Revit.UI
         {
             return ActiveUIDocument = new UIDocument(Application.OpenDocumentFile(fileName));
         }
+    }
+
+    public class UIView
+    {
     }
 
     public class UIDocument
@@ -446,6 +453,20 @@ namespace Autodesk.Revit.UI.Selection
         public void SetElementIds(ICollection<ElementId> elementIds)
         {
             ids = new List<ElementId>(elementIds);
+        }
+    }
+}
+
+namespace Autodesk.Revit.UI.Events
+{
+    public class DialogBoxShowingEventArgs : EventArgs
+    {
+        public int Result { get; private set; }
+
+        public bool OverrideResult(int resultCode)
+        {
+            Result = resultCode;
+            return true;
         }
     }
 }

@@ -1,3 +1,5 @@
+using System.Runtime.InteropServices;
+using System.Collections.Generic;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.DB.Events;
 using System.Runtime.CompilerServices;
@@ -15,5 +17,45 @@ public abstract class BoundingBoxParameterProxy : AttributeProxy
 		: base(_scriptingRoot, _document)
 	{
 		name = _name;
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	public override bool IsValid()
+	{
+		return document != null;
+	}
+
+	public override string GetName()
+	{
+		return name;
+	}
+
+	public override IList<AttributeProxy> GetAttributes()
+	{
+		return new List<AttributeProxy>();
+	}
+
+	public override int GetAttributeType()
+	{
+		return 0;
+	}
+
+	public override int GetAttributeClass()
+	{
+		return 0;
+	}
+
+	/// <summary>
+	/// A bounding box is measured, not set: 0, nothing changed.
+	/// </summary>
+	public override int SetValue(object value)
+	{
+		return 0;
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	public override bool IsReadOnly()
+	{
+		return true;
 	}
 }

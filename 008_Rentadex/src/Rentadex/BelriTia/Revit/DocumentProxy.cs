@@ -23,4 +23,11 @@ public abstract partial class DocumentProxy : ContextObject
 	public abstract ModelDefinitionProxy GetModelDefinitionByName(string name);
 
 	public abstract IEnumerable<ModelDefinitionProxy> GetModelDefinitions();
+
+	protected DocumentProxy(ScriptingRootProxy _scriptingRoot, Autodesk.Revit.DB.Document _document)
+		: base(_scriptingRoot.Helper)
+	{
+		scriptingRoot = _scriptingRoot;
+		document = _document;
+	}
 }

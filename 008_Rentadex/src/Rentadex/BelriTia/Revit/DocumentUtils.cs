@@ -1,5 +1,6 @@
 namespace Rentadex.BelriTia.Revit
 {
+    using System.Collections.Generic;
     using Autodesk.Revit.DB;
     using Autodesk.Revit.DB.Events;
 
@@ -81,6 +82,50 @@ namespace Rentadex.BelriTia.Revit
 
             // This rolls back the transaction instead of committing with the failures.
             args.SetProcessingResult(FailureProcessingResult.ProceedWithRollBack);
+        }
+
+        /// <summary>
+        /// The document's views that are not templates.
+        /// </summary>
+        public static IList<View> ListViews(Document document)
+        {
+            List<View> views = new List<View>();
+            foreach (View view in new FilteredElementCollector(document).OfClass(typeof(View)))
+            {
+                if (!view.IsTemplate)
+                {
+                    views.Add(view);
+                }
+            }
+
+            return views;
+        }
+
+        /// <summary>
+        /// The document's first plan view; null without one.
+        /// </summary>
+        public static View GetPlanView(Document document)
+        {
+            foreach (View view in ListViews(document))
+            {
+                if (view is ViewPlan)
+                {
+                    return view;
+                }
+            }
+
+            return null;
+        }
+
+        public static IList<ReferencePlane> ListReferencePlanes(Document document)
+        {
+            List<ReferencePlane> planes = new List<ReferencePlane>();
+            foreach (ReferencePlane plane in new FilteredElementCollector(document).OfClass(typeof(ReferencePlane)))
+            {
+                planes.Add(plane);
+            }
+
+            return planes;
         }
     }
 }

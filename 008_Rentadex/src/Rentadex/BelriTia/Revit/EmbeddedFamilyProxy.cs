@@ -15,4 +15,9 @@ public partial class EmbeddedFamilyProxy : FamilyProxy
 	{
 		return true;
 	}
+
+	public EmbeddedFamilyProxy(ScriptingRootProxy _scriptingRoot, Autodesk.Revit.DB.Document _document, Family _family)
+		: base(_scriptingRoot, _document, _family)
+	{
+	}
 }

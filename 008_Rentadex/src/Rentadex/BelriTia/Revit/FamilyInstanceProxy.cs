@@ -16,4 +16,12 @@ public partial class FamilyInstanceProxy : ContextObject
 	/// Both getters return the stored objects directly, without passing through Helper.
 	/// </summary>
 	public FamilyInstance RevitFamilyInstance => familyInstance;
+
+	public FamilyInstanceProxy(ScriptingRootProxy _scriptingRoot, Autodesk.Revit.DB.Document _document, FamilyInstance _familyInstance)
+		: base(_scriptingRoot.Helper)
+	{
+		scriptingRoot = _scriptingRoot;
+		document = _document;
+		familyInstance = _familyInstance;
+	}
 }

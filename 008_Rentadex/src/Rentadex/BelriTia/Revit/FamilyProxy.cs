@@ -1,3 +1,4 @@
+using System.Linq;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.DB.Events;
 using System;
@@ -52,5 +53,70 @@ public abstract class FamilyProxy : ModelDefinitionProxy
 			Helper.Error = error;
 		}
 		return null;
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	public override bool IsValid()
+	{
+		return family != null && family.IsValidObject;
+	}
+
+	public override string GetName()
+	{
+		return family.Name;
+	}
+
+	/// <summary>
+	/// A family takes no attributes from the engine; null.
+	/// </summary>
+	public override AttributeProxy AddAttribute(string name, int attributeClass, int attributeType, object value, IDictionary<string, object> subKeyVals)
+	{
+		return null;
+	}
+
+	public override DocumentProxy GetDocument()
+	{
+		if (document.IsFamilyDocument)
+		{
+			return new FamilyDocumentProxy(scriptingRoot, document);
+		}
+		return new ProjectDocumentProxy(scriptingRoot, document);
+	}
+
+	public override string GetDefaultRepresentationName()
+	{
+		return GetDefaultRepresentation()?.GetName();
+	}
+
+	public override ModelRepresentationProxy GetDefaultRepresentation()
+	{
+		return GetRepresentations().FirstOrDefault();
+	}
+
+	public override ModelRepresentationProxy GetRepresentationByName(string name)
+	{
+		return GetRepresentations().FirstOrDefault(representation => representation.GetName() == name);
+	}
+
+	/// <summary>
+	/// The family's types: in its own family document the family manager's types (the current one
+	/// first), elsewhere its family symbols.
+	/// </summary>
+	public override IEnumerable<ModelRepresentationProxy> GetRepresentations()
+	{
+		List<ModelRepresentationProxy> representations = new List<ModelRepresentationProxy>();
+		if (document.IsFamilyDocument && document.OwnerFamily == family)
+		{
+			foreach (FamilyType familyType in document.FamilyManager.Types.OrderBy(type => type != document.FamilyManager.CurrentType))
+			{
+				representations.Add(new FamilyTypeProxy(scriptingRoot, document, familyType));
+			}
+			return representations;
+		}
+		foreach (ElementId symbolId in family.GetFamilySymbolIds())
+		{
+			representations.Add(new FamilySymbolProxy(scriptingRoot, document, (FamilySymbol)document.GetElement(symbolId)));
+		}
+		return representations;
 	}
 }

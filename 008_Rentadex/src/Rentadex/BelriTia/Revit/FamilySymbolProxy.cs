@@ -1,3 +1,6 @@
+using System.Runtime.InteropServices;
+using System.Linq;
+using System.Collections.Generic;
 using Autodesk.Revit.DB;
 using System.Runtime.CompilerServices;
 
@@ -12,5 +15,85 @@ public partial class FamilySymbolProxy : ModelRepresentationProxy
 	{
 		// Stored as given, without a null check.
 		familySymbol = _familySymbol;
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	public override bool IsValid()
+	{
+		return familySymbol != null && familySymbol.IsValidObject;
+	}
+
+	public override string GetName()
+	{
+		return familySymbol.Name;
+	}
+
+	/// <summary>
+	/// A representation has no attributes of its own for the engine.
+	/// </summary>
+	public override IEnumerable<AttributeProxy> GetAttributes()
+	{
+		return new List<AttributeProxy>();
+	}
+
+	public override ModelDefinitionProxy GetOwner()
+	{
+		return new EmbeddedFamilyProxy(scriptingRoot, document, familySymbol.Family);
+	}
+
+	public override int GetRepresentationType()
+	{
+		return 1;
+	}
+
+	/// <summary>
+	/// The member of the family table is the type of that name.
+	/// </summary>
+	public override string GetFamilyTableMemberName()
+	{
+		return GetName();
+	}
+
+	public override FamilyInstanceProxy GetFeatureByName(string name)
+	{
+		return GetFeatures().FirstOrDefault(feature => feature.RevitFamilyInstance.Name == name);
+	}
+
+	/// <summary>
+	/// The instances of the type.
+	/// </summary>
+	public override IEnumerable<FamilyInstanceProxy> GetFeatures()
+	{
+		List<FamilyInstanceProxy> features = new List<FamilyInstanceProxy>();
+		foreach (FamilyInstance instance in new FilteredElementCollector(document).OfClass(typeof(FamilyInstance)))
+		{
+			if (instance.Symbol == familySymbol)
+			{
+				features.Add(new FamilyInstanceProxy(scriptingRoot, document, instance));
+			}
+		}
+		return features;
+	}
+
+	/// <summary>
+	/// The components are the features.
+	/// </summary>
+	public override IEnumerable<FamilyInstanceProxy> GetComponents()
+	{
+		return GetFeatures();
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	public override bool CanExportToFormat(string format)
+	{
+		return FileExportUtils.FindExporter(format) != null;
+	}
+
+	/// <summary>
+	/// 1 when the document was exported, 0 when no exporter supports the format.
+	/// </summary>
+	public override int ExportToFile(string fileName, string format, Dictionary<string, string> @params)
+	{
+		return FileExportUtils.Export(document, fileName, format, @params) ? 1 : 0;
 	}
 }

@@ -1,6 +1,6 @@
-using Autodesk.Revit.DB;
 using Autodesk.Revit.DB.Architecture;
 using Autodesk.Revit.DB.Events;
+using Autodesk.Revit.DB;
 using Autodesk.Revit.UI;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
@@ -41,4 +41,11 @@ public abstract partial class ModelDefinitionProxy : ContextObject
 	public abstract ModelRepresentationProxy GetRepresentationByName(string name);
 
 	public abstract IEnumerable<ModelRepresentationProxy> GetRepresentations();
+
+	protected ModelDefinitionProxy(ScriptingRootProxy _scriptingRoot, Autodesk.Revit.DB.Document _document)
+		: base(_scriptingRoot.Helper)
+	{
+		scriptingRoot = _scriptingRoot;
+		document = _document;
+	}
 }

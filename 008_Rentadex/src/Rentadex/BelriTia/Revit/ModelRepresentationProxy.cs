@@ -1,5 +1,5 @@
-using Autodesk.Revit.DB;
 using Autodesk.Revit.DB.Events;
+using Autodesk.Revit.DB;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
@@ -47,4 +47,11 @@ public abstract partial class ModelRepresentationProxy : ContextObject
 	/// string-to-string map.
 	/// </summary>
 	public abstract int ExportToFile(string fileName, string format, Dictionary<string, string> @params);
+
+	protected ModelRepresentationProxy(ScriptingRootProxy _scriptingRoot, Autodesk.Revit.DB.Document _document)
+		: base(_scriptingRoot.Helper)
+	{
+		scriptingRoot = _scriptingRoot;
+		document = _document;
+	}
 }

@@ -1,4 +1,6 @@
 using Autodesk.Revit.DB;
+using System.Collections.Generic;
+using System.Linq;
 using System.Runtime.CompilerServices;
 
 namespace Rentadex.BelriTia.Revit;
@@ -11,5 +13,42 @@ public partial class ProjectDocumentProxy : DocumentProxy
 	public ProjectDocumentProxy(ScriptingRootProxy _scriptingRoot, Autodesk.Revit.DB.Document _document)
 		: base(_scriptingRoot, _document)
 	{
+	}
+
+	/// <summary>
+	/// The project itself.
+	/// </summary>
+	public override ModelDefinitionProxy GetRootModelDefinition()
+	{
+		return new ProjectDefinitionProxy(scriptingRoot, document);
+	}
+
+	/// <summary>
+	/// Definitions by name; null for an unknown name.
+	/// </summary>
+	public override ModelDefinitionProxy GetModelDefinitionByName(string name)
+	{
+		return GetModelDefinitions().FirstOrDefault(definition => definition.GetName() == name);
+	}
+
+	/// <summary>
+	/// The root definition, then one for each family loaded in the document.
+	/// </summary>
+	public override IEnumerable<ModelDefinitionProxy> GetModelDefinitions()
+	{
+		List<ModelDefinitionProxy> definitions = new List<ModelDefinitionProxy> { GetRootModelDefinition() };
+		foreach (Family family in new FilteredElementCollector(document).OfClass(typeof(Family)))
+		{
+			definitions.Add(new EmbeddedFamilyProxy(scriptingRoot, document, family));
+		}
+		return definitions;
+	}
+
+	/// <summary>
+	/// The document has no files beside it.
+	/// </summary>
+	public override IEnumerable<string> GetAuxiliaryFileNames()
+	{
+		return new List<string>();
 	}
 }

@@ -1,3 +1,6 @@
+using System.Runtime.InteropServices;
+using System.Linq;
+using System.Collections.Generic;
 using Autodesk.Revit.DB;
 using System.Runtime.CompilerServices;
 
@@ -11,5 +14,85 @@ public partial class ProjectRepresentationProxy : ModelRepresentationProxy
 	public ProjectRepresentationProxy(ScriptingRootProxy _scriptingRoot, Autodesk.Revit.DB.Document _document)
 		: base(_scriptingRoot, _document)
 	{
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	public override bool IsValid()
+	{
+		return document != null;
+	}
+
+	public override string GetName()
+	{
+		return document.Title;
+	}
+
+	/// <summary>
+	/// A representation has no attributes of its own for the engine.
+	/// </summary>
+	public override IEnumerable<AttributeProxy> GetAttributes()
+	{
+		return new List<AttributeProxy>();
+	}
+
+	public override ModelDefinitionProxy GetOwner()
+	{
+		return new ProjectDefinitionProxy(scriptingRoot, document);
+	}
+
+	public override int GetRepresentationType()
+	{
+		return 0;
+	}
+
+	/// <summary>
+	/// The member of the family table is the type of that name.
+	/// </summary>
+	public override string GetFamilyTableMemberName()
+	{
+		return GetName();
+	}
+
+	public override FamilyInstanceProxy GetFeatureByName(string name)
+	{
+		return GetFeatures().FirstOrDefault(feature => feature.RevitFamilyInstance.Name == name);
+	}
+
+	/// <summary>
+	/// The family instances in the project.
+	/// </summary>
+	public override IEnumerable<FamilyInstanceProxy> GetFeatures()
+	{
+		List<FamilyInstanceProxy> features = new List<FamilyInstanceProxy>();
+		foreach (FamilyInstance instance in new FilteredElementCollector(document).OfClass(typeof(FamilyInstance)))
+		{
+			if (true)
+			{
+				features.Add(new FamilyInstanceProxy(scriptingRoot, document, instance));
+			}
+		}
+		return features;
+	}
+
+	/// <summary>
+	/// The components are the features.
+	/// </summary>
+	public override IEnumerable<FamilyInstanceProxy> GetComponents()
+	{
+		return GetFeatures();
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	public override bool CanExportToFormat(string format)
+	{
+		return FileExportUtils.FindExporter(format) != null;
+	}
+
+	/// <summary>
+	/// 1 when the document was exported, 0 when no exporter supports the format.
+	/// </summary>
+	public override int ExportToFile(string fileName, string format, Dictionary<string, string> @params)
+	{
+		return FileExportUtils.Export(document, fileName, format, @params) ? 1 : 0;
 	}
 }

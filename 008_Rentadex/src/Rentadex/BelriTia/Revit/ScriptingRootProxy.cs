@@ -9,4 +9,27 @@ public class ScriptingRootProxy : ContextObject
 		: base(_helper)
 	{
 	}
+
+	/// <summary>
+	/// The document of Revit's active view: a family document or a project.
+	/// </summary>
+	public DocumentProxy GetActiveDocument()
+	{
+		Autodesk.Revit.DB.Document document = ApplicationContext.UIContext.ActiveUIDocument.Document;
+		if (document.IsFamilyDocument)
+		{
+			return new FamilyDocumentProxy(this, document);
+		}
+		return new ProjectDocumentProxy(this, document);
+	}
+
+	public WindowProxy GetApplicationWindow()
+	{
+		return new ApplicationWindowProxy(this);
+	}
+
+	public SelectionProxy GetSelection()
+	{
+		return new SelectionProxy(this);
+	}
 }
