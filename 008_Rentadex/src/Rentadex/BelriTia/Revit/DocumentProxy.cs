@@ -1,3 +1,4 @@
+using System.Linq;
 using Autodesk.Revit.DB;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
@@ -29,5 +30,26 @@ public abstract partial class DocumentProxy : ContextObject
 	{
 		scriptingRoot = _scriptingRoot;
 		document = _document;
+	}
+
+	/// <summary>
+	/// The root definition, then one for each family loaded in the document.
+	/// </summary>
+	protected IEnumerable<ModelDefinitionProxy> ListModelDefinitions()
+	{
+		List<ModelDefinitionProxy> definitions = new List<ModelDefinitionProxy> { GetRootModelDefinition() };
+		foreach (Family family in new FilteredElementCollector(document).OfClass(typeof(Family)))
+		{
+			definitions.Add(new EmbeddedFamilyProxy(scriptingRoot, document, family));
+		}
+		return definitions;
+	}
+
+	/// <summary>
+	/// The definition of that name; null for an unknown name.
+	/// </summary>
+	protected ModelDefinitionProxy FindModelDefinition(string name)
+	{
+		return GetModelDefinitions().FirstOrDefault(definition => definition.GetName() == name);
 	}
 }

@@ -1,6 +1,5 @@
 using Autodesk.Revit.DB;
 using System.Collections.Generic;
-using System.Linq;
 
 namespace Rentadex.BelriTia.Revit;
 
@@ -27,7 +26,7 @@ public partial class FamilyDocumentProxy : DocumentProxy
 	/// </summary>
 	public override ModelDefinitionProxy GetModelDefinitionByName(string name)
 	{
-		return GetModelDefinitions().FirstOrDefault(definition => definition.GetName() == name);
+		return FindModelDefinition(name);
 	}
 
 	/// <summary>
@@ -35,12 +34,7 @@ public partial class FamilyDocumentProxy : DocumentProxy
 	/// </summary>
 	public override IEnumerable<ModelDefinitionProxy> GetModelDefinitions()
 	{
-		List<ModelDefinitionProxy> definitions = new List<ModelDefinitionProxy> { GetRootModelDefinition() };
-		foreach (Family family in new FilteredElementCollector(document).OfClass(typeof(Family)))
-		{
-			definitions.Add(new EmbeddedFamilyProxy(scriptingRoot, document, family));
-		}
-		return definitions;
+		return ListModelDefinitions();
 	}
 
 	/// <summary>

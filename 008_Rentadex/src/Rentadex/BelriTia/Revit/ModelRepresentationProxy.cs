@@ -1,3 +1,5 @@
+using System.Linq;
+using System;
 using Autodesk.Revit.DB.Events;
 using Autodesk.Revit.DB;
 using System.Collections.Generic;
@@ -53,5 +55,38 @@ public abstract partial class ModelRepresentationProxy : ContextObject
 	{
 		scriptingRoot = _scriptingRoot;
 		document = _document;
+	}
+
+	/// <summary>
+	/// The family instances of the document that the filter takes, as features.
+	/// </summary>
+	protected IEnumerable<FamilyInstanceProxy> ListFeatures(Func<FamilyInstance, bool> takes)
+	{
+		List<FamilyInstanceProxy> features = new List<FamilyInstanceProxy>();
+		foreach (FamilyInstance instance in new FilteredElementCollector(document).OfClass(typeof(FamilyInstance)))
+		{
+			if (takes(instance))
+			{
+				features.Add(new FamilyInstanceProxy(scriptingRoot, document, instance));
+			}
+		}
+		return features;
+	}
+
+	/// <summary>
+	/// The feature of that name; null for an unknown name.
+	/// </summary>
+	protected FamilyInstanceProxy FindFeature(string name)
+	{
+		return GetFeatures().FirstOrDefault(feature => feature.RevitFamilyInstance.Name == name);
+	}
+
+	/// <summary>
+	/// The document exported through the first exporter that supports the format: 1, or 0 when
+	/// none does.
+	/// </summary>
+	protected int Export(string fileName, string format, Dictionary<string, string> @params)
+	{
+		return FileExportUtils.Export(document, fileName, format, @params) ? 1 : 0;
 	}
 }

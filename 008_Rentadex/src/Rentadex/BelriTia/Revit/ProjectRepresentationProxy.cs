@@ -1,5 +1,4 @@
 using System.Runtime.InteropServices;
-using System.Linq;
 using System.Collections.Generic;
 using Autodesk.Revit.DB;
 using System.Runtime.CompilerServices;
@@ -55,7 +54,7 @@ public partial class ProjectRepresentationProxy : ModelRepresentationProxy
 
 	public override FamilyInstanceProxy GetFeatureByName(string name)
 	{
-		return GetFeatures().FirstOrDefault(feature => feature.RevitFamilyInstance.Name == name);
+		return FindFeature(name);
 	}
 
 	/// <summary>
@@ -63,15 +62,7 @@ public partial class ProjectRepresentationProxy : ModelRepresentationProxy
 	/// </summary>
 	public override IEnumerable<FamilyInstanceProxy> GetFeatures()
 	{
-		List<FamilyInstanceProxy> features = new List<FamilyInstanceProxy>();
-		foreach (FamilyInstance instance in new FilteredElementCollector(document).OfClass(typeof(FamilyInstance)))
-		{
-			if (true)
-			{
-				features.Add(new FamilyInstanceProxy(scriptingRoot, document, instance));
-			}
-		}
-		return features;
+		return ListFeatures(instance => true);
 	}
 
 	/// <summary>
@@ -88,11 +79,8 @@ public partial class ProjectRepresentationProxy : ModelRepresentationProxy
 		return FileExportUtils.FindExporter(format) != null;
 	}
 
-	/// <summary>
-	/// 1 when the document was exported, 0 when no exporter supports the format.
-	/// </summary>
 	public override int ExportToFile(string fileName, string format, Dictionary<string, string> @params)
 	{
-		return FileExportUtils.Export(document, fileName, format, @params) ? 1 : 0;
+		return Export(fileName, format, @params);
 	}
 }
