@@ -36,7 +36,9 @@ namespace Rentadex.Tests.Revit
         {
             writer.WriteLine("NotifyDownloadReady;" + Path.Combine(folder, file));
             writer.Flush();
-            return reader.ReadLine().TrimStart('\uFEFF');
+            System.Threading.Tasks.Task<string> reply = reader.ReadLineAsync();
+            Assert.True(reply.Wait(60000), "the add-in's pipe did not answer");
+            return reply.Result.TrimStart('\uFEFF');
         }
 
         [Fact]
