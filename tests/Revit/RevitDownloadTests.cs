@@ -13,10 +13,10 @@ namespace Rentadex.Tests.Revit
     public class RevitDownloadTests : IDisposable
     {
         private readonly string folder = Path.Combine(Path.GetTempPath(), "revit-" + Guid.NewGuid().ToString("N"));
-        private readonly Host.Session revit;
-        private readonly NamedPipeClientStream pipe;
-        private readonly StreamReader reader;
-        private readonly StreamWriter writer;
+        private Host.Session revit;
+        private NamedPipeClientStream pipe;
+        private StreamReader reader;
+        private StreamWriter writer;
 
         public RevitDownloadTests()
         {
@@ -25,20 +25,37 @@ namespace Rentadex.Tests.Revit
             File.WriteAllText(Path.Combine(folder, "Pump.rfa"), "FamilySymbol P1\n");
             File.WriteAllText(Path.Combine(folder, "Systems.rvt"), "PipeType Steel\nDuctType Round\nConduitType EMT\n");
             File.WriteAllText(Path.Combine(folder, "Bad.rfa"), "not a family\n\nx\n");
-            revit = Host.Start("examples/RevitHost/bin/Debug/revithost.exe", null);
-            pipe = new NamedPipeClientStream(".", "RevitCad_" + revit.Process.Id, PipeDirection.InOut);
-            pipe.Connect(30000);
-            reader = new StreamReader(pipe, Encoding.UTF8);
-            writer = new StreamWriter(pipe, new UTF8Encoding(false));
+            // The pipe takes one client: when the worker got there first, the progress line below
+            // stays unanswered and the host is started again.
+            for (int attempt = 1; ; attempt++)
+            {
+                revit = Host.Start("examples/RevitHost/bin/Debug/revithost.exe", null);
+                pipe = new NamedPipeClientStream(".", "RevitCad_" + revit.Process.Id, PipeDirection.InOut);
+                pipe.Connect(30000);
+                reader = new StreamReader(pipe, Encoding.UTF8);
+                writer = new StreamWriter(pipe, new UTF8Encoding(false));
+                if (Send("NotifyDownloadProgress;0", attempt == 3 ? 60000 : 10000) != null)
+                {
+                    break;
+                }
+
+                revit.Process.Kill();
+                revit.Dispose();
+                pipe.Dispose();
+            }
+        }
+
+        private string Send(string line, int milliseconds)
+        {
+            writer.WriteLine(line);
+            writer.Flush();
+            System.Threading.Tasks.Task<string> reply = reader.ReadLineAsync();
+            return reply.Wait(milliseconds) ? reply.Result.TrimStart('\uFEFF') : null;
         }
 
         private string Download(string file)
         {
-            writer.WriteLine("NotifyDownloadReady;" + Path.Combine(folder, file));
-            writer.Flush();
-            System.Threading.Tasks.Task<string> reply = reader.ReadLineAsync();
-            Assert.True(reply.Wait(60000), "the add-in's pipe did not answer");
-            return reply.Result.TrimStart('\uFEFF');
+            return Send("NotifyDownloadReady;" + Path.Combine(folder, file), 60000);
         }
 
         [Fact]
