@@ -58,6 +58,8 @@ namespace Rentadex.Tests
         {
             private readonly BlockingCollection<string> lines = new BlockingCollection<string>();
 
+            private readonly System.Text.StringBuilder transcript = new System.Text.StringBuilder();
+
             public Session(Process process)
             {
                 Process = process;
@@ -70,12 +72,28 @@ namespace Rentadex.Tests
                     else
                     {
                         lines.Add(e.Data);
+                        lock (transcript)
+                        {
+                            transcript.AppendLine(e.Data);
+                        }
                     }
                 };
                 process.BeginOutputReadLine();
             }
 
             public Process Process { get; }
+
+            /// <summary>All the output so far, for a failure's message.</summary>
+            public string Transcript
+            {
+                get
+                {
+                    lock (transcript)
+                    {
+                        return transcript.ToString();
+                    }
+                }
+            }
 
             public void Type(string line)
             {

@@ -92,7 +92,7 @@ namespace Rentadex.Tests.Revit
         public void AFileThatCannotBeReadOrAReplaceWithoutSelectionChangesNothing()
         {
             revit.Type("click 1");
-            Assert.NotNull(revit.WaitFor("slot 1 is unavailable."));
+            Assert.True(revit.WaitFor("slot 1 is unavailable.") != null, revit.Transcript);
             Assert.Equal("1", Download("Bad.rfa"));
             Assert.Equal("1", Download("Missing.rfa"));
             revit.Type("click 3");

@@ -22,14 +22,4 @@ public class ScriptingRootProxy : ContextObject
 		}
 		return new ProjectDocumentProxy(this, document);
 	}
-
-	public WindowProxy GetApplicationWindow()
-	{
-		return new ApplicationWindowProxy(this);
-	}
-
-	public SelectionProxy GetSelection()
-	{
-		return new SelectionProxy(this);
-	}
 }
