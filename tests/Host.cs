@@ -54,15 +54,39 @@ namespace Rentadex.Tests
             return new Session(Process.Start(start));
         }
 
+        /// <summary>The ids of the processes whose command line holds the text (Linux's /proc).</summary>
+        public static int[] ProcessesNaming(string text)
+        {
+            System.Collections.Generic.List<int> found = new System.Collections.Generic.List<int>();
+            foreach (string process in Directory.GetDirectories("/proc"))
+            {
+                try
+                {
+                    if (int.TryParse(Path.GetFileName(process), out int id) && File.ReadAllText(Path.Combine(process, "cmdline")).Contains(text))
+                    {
+                        found.Add(id);
+                    }
+                }
+                catch (IOException)
+                {
+                }
+            }
+
+            return found.ToArray();
+        }
+
         public sealed class Session : IDisposable
         {
             private readonly BlockingCollection<string> lines = new BlockingCollection<string>();
 
             private readonly System.Text.StringBuilder transcript = new System.Text.StringBuilder();
 
+            private readonly int id;
+
             public Session(Process process)
             {
                 Process = process;
+                id = process.Id;
                 process.OutputDataReceived += (sender, e) =>
                 {
                     if (e.Data == null)
@@ -130,6 +154,18 @@ namespace Rentadex.Tests
                 }
 
                 Process.Dispose();
+                // A Revit worker that never reached the add-in (a test took its pipe, or the host was killed) is told by
+                // no one to end, and would hold the test run's output open.
+                foreach (int worker in ProcessesNaming("RevitCad_" + id + "\0"))
+                {
+                    try
+                    {
+                        Process.GetProcessById(worker).Kill();
+                    }
+                    catch (Exception)
+                    {
+                    }
+                }
             }
         }
     }

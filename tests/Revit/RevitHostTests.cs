@@ -31,6 +31,8 @@ namespace Rentadex.Tests.Revit
         {
             using (Host.Session revit = StartRevit())
             {
+                // Quitting before the worker has connected would leave it waiting for the add-in.
+                Assert.NotNull(revit.WaitFor(Connected));
                 revit.Type("click 36");
                 Assert.NotNull(revit.WaitFor("slot 36 is unavailable."));
                 revit.Type("click 1");
@@ -65,20 +67,7 @@ namespace Rentadex.Tests.Revit
                 Assert.NotNull(revit.WaitFor("shutdown: Succeeded"));
                 Assert.True(revit.Process.WaitForExit(30000));
                 System.Threading.Thread.Sleep(2000);
-                Assert.DoesNotContain(Directory.GetDirectories("/proc"), process =>
-                    File.Exists(Path.Combine(process, "cmdline")) && TryRead(Path.Combine(process, "cmdline")).Contains(pipe));
-            }
-        }
-
-        private static string TryRead(string path)
-        {
-            try
-            {
-                return File.ReadAllText(path);
-            }
-            catch (IOException)
-            {
-                return string.Empty;
+                Assert.Empty(Host.ProcessesNaming(pipe + "\0"));
             }
         }
     }
