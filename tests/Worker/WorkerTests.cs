@@ -35,7 +35,7 @@ namespace Rentadex.Tests.Worker
                 Cad = new NamedPipeServerStream(CadPipe, PipeDirection.InOut, 1);
                 string exe = Path.Combine(Path.GetDirectoryName(typeof(WorkerTests).Assembly.Location), "ifrevitworker2.exe");
                 Process = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" --passive true --cadpipe " + CadPipe) { UseShellExecute = false });
-                Cad.WaitForConnection();
+                Assert.True(Cad.WaitForConnectionAsync().Wait(60000), "The worker did not connect.");
                 CadReader = new StreamReader(Cad, Encoding.UTF8);
                 StreamWriter cadWriter = new StreamWriter(Cad, new UTF8Encoding(false));
                 Connect = CadReader.ReadLine();
