@@ -31,7 +31,16 @@ namespace Rentadex.BelriTia.Revit
         /// </summary>
         public override void Export(Document document, string filePath, IDictionary<string, string> options)
         {
-            document.Export(Path.GetDirectoryName(Path.GetFullPath(filePath)), Path.GetFileNameWithoutExtension(filePath), new List<ElementId>(), new SATExportOptions());
+            UIApplication application = ApplicationContext.UIContext;
+            application.DialogBoxShowing += OnDialogBoxShowing;
+            try
+            {
+                document.Export(Path.GetDirectoryName(Path.GetFullPath(filePath)), Path.GetFileNameWithoutExtension(filePath), new List<ElementId>(), new SATExportOptions());
+            }
+            finally
+            {
+                application.DialogBoxShowing -= OnDialogBoxShowing;
+            }
         }
     }
 }

@@ -116,6 +116,9 @@ namespace Autodesk.Revit.UI
 
         public Application Application { get; }
 
+        /// <summary>Raised before Revit shows a dialog; a handler may answer it.</summary>
+        public event EventHandler<Events.DialogBoxShowingEventArgs> DialogBoxShowing;
+
         /// <summary>The main window's place on the screen.</summary>
         public Rectangle MainWindowExtents { get; set; } = new Rectangle(0, 0, 1280, 1024);
 

@@ -13,11 +13,12 @@ namespace Rentadex.Tests.AutoCad
         }
 
         [Fact]
-        public void StartBuildsTabPanelsButtonsAndMenuItemFromTheEntries()
+        public void StartBuildsTabPanelsButtonsAndMenuItemFromTheEntriesAndQuitRemovesThem()
         {
             string output = Host.Run("acadhost.exe", "quit\n");
             Assert.Contains("ribbon tab added: Ribbon\n  panel Parts: Insert Part, Replace Part, |\n  panel Catalog: Open Catalog\n", output);
             Assert.Contains("menu item added: Menu: Insert Part, Open Catalog\n", output);
+            Assert.EndsWith("Command: menu item removed: Menu\nribbon tab removed: Ribbon\n", output);
         }
 
         [Fact]
@@ -45,13 +46,6 @@ namespace Rentadex.Tests.AutoCad
             Assert.Equal(2, Count(output, "ribbon tab removed"));
             int theme = lines.ToList().FindIndex(line => line.Contains("ribbon tab removed"));
             Assert.Contains("ribbon tab added", lines[theme + 1]);
-        }
-
-        [Fact]
-        public void QuitRemovesTabAndMenuItemOnce()
-        {
-            string output = Host.Run("acadhost.exe", "quit\n");
-            Assert.EndsWith("Command: menu item removed: Menu\nribbon tab removed: Ribbon\n", output);
         }
     }
 }

@@ -21,8 +21,8 @@ namespace Rentadex.Tests.Revit
         public RevitDownloadTests()
         {
             Directory.CreateDirectory(folder);
-            File.WriteAllText(Path.Combine(folder, "Valve.rfa"), "FamilySymbol DN50\nFamilySymbol DN80\n");
-            File.WriteAllText(Path.Combine(folder, "Pump.rfa"), "FamilySymbol P1\n");
+            File.WriteAllText(Path.Combine(folder, "Valve.rfa"), "Category Pipe Fittings\nFamilyType DN50\nFamilyType DN80\n");
+            File.WriteAllText(Path.Combine(folder, "Pump.rfa"), "FamilyType P1\n");
             File.WriteAllText(Path.Combine(folder, "Systems.rvt"), "PipeType Steel\nDuctType Round\nConduitType EMT\n");
             File.WriteAllText(Path.Combine(folder, "Bad.rfa"), "not a family\n\nx\n");
             // The pipe takes one client: when the worker got there first, the progress line below
@@ -84,6 +84,7 @@ namespace Rentadex.Tests.Revit
             string loaded = revit.WaitFor("slot 2") + revit.WaitFor("ConduitType");
             Assert.Contains("PipeType Steel", loaded);
             Assert.Contains("DuctType Round", loaded);
+            Assert.DoesNotContain("Family Systems", loaded);
             revit.Type("click 1");
             Assert.Contains("document Systems:", revit.WaitFor("slot 1") + revit.WaitFor("document"));
         }

@@ -67,7 +67,7 @@ namespace Rentadex.Tests.Revit
 
             DocumentProxy projectProxy = root.GetActiveDocument();
             Assert.Equal(new[] { "Project1", "Valve" }, projectProxy.GetModelDefinitions().Select(definition => definition.GetName()));
-            ModelRepresentationProxy type = projectProxy.GetModelDefinitionByName("Valve").GetRepresentationByName("Valve");
+            ModelRepresentationProxy type = projectProxy.GetModelDefinitionByName("Valve").GetRepresentationByName("DN50");
             Assert.Equal("Valve", type.GetOwner().GetName());
             Assert.Single(type.GetFeatures());
             Assert.Single(projectProxy.GetRootModelDefinition().GetDefaultRepresentation().GetComponents());

@@ -197,7 +197,7 @@ namespace Rentadex.BelriTia.TeklaStructures
         {
             maxComponentInputs = value;
         }
-            /// <summary>
+        /// <summary>
         /// Command names with their ids, from the option "CommandKeys" ("Name:Id;Name:Id").
         /// </summary>
         private void InitCommandKeys()

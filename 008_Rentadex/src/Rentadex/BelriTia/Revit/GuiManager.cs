@@ -182,7 +182,6 @@ namespace Rentadex.BelriTia.Revit {
 			Dispose( disposing: true );
 			GC.SuppressFinalize( this );
 		}
-	
 
 		/// <summary>
 		/// The command prototypes; ribbon button i runs a clone of command i.

@@ -1,8 +1,8 @@
-using System.Linq;
-using System;
-using Autodesk.Revit.DB.Events;
 using Autodesk.Revit.DB;
+using Autodesk.Revit.DB.Events;
+using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 
