@@ -186,7 +186,7 @@ namespace Rentadex.BelriTia.Revit
       converters["pa"] = new RevitUnitConversion(DisplayUnitType.DUT_PASCALS, 1.0, 0);
       converters["psi"] = new RevitUnitConversion(DisplayUnitType.DUT_POUNDS_FORCE_PER_SQUARE_INCH, 1.0, 0);
       converters["n/m^2"] = new RevitUnitConversion(DisplayUnitType.DUT_NEWTONS_PER_SQUARE_METER, 1.0, 0);
-      converters["kg/(m*s^2)"] = new RevitUnitConversion(DisplayUnitType.DUT_KILOGRAMS_PER_SQUARE_METER, 1.0, 0);
+      converters["kg/(m*s^2)"] = new RevitUnitConversion(DisplayUnitType.DUT_PASCALS, 1.0, 0);
       converters["bar"] = new RevitUnitConversion(DisplayUnitType.DUT_BARS, 1.0, 0);
       // Millibar is read as bar and scaled by 0.001, so 250 mbar ends up as 0.25 bar.
       converters["mbar"] = new RevitUnitConversion(DisplayUnitType.DUT_BARS, 0.001, 0);
@@ -196,7 +196,7 @@ namespace Rentadex.BelriTia.Revit
       converters["m w.c."] = new RevitUnitConversion(DisplayUnitType.DUT_BARS, 0.0980665, 0);
       converters["mmws"] = new RevitUnitConversion(DisplayUnitType.DUT_BARS, 0.0000980665, 0);
       converters["mm w.c."] = new RevitUnitConversion(DisplayUnitType.DUT_BARS, 0.0000980665, 0);
-      converters["N/mm^2"] = new RevitUnitConversion(DisplayUnitType.DUT_PASCALS, 0.000001, 0);
+      converters["n/mm^2"] = new RevitUnitConversion(DisplayUnitType.DUT_PASCALS, 1000000.0, 0);
 
       //velocity
       converters["km/h"] = new RevitUnitConversion(DisplayUnitType.DUT_KILOMETERS_PER_HOUR, 1.0, 0);
@@ -259,18 +259,18 @@ namespace Rentadex.BelriTia.Revit
       // 1/min ends up as 2 per second.
       converters["1/min"] = new RevitUnitConversion(DisplayUnitType.DUT_CYCLES_PER_SECOND, 0.016666666666666666, 0);
       converters["1/s"] = new RevitUnitConversion(DisplayUnitType.DUT_CYCLES_PER_SECOND, 1.0, 0);
-      converters["U/min"] = new RevitUnitConversion(DisplayUnitType.DUT_CYCLES_PER_SECOND, 0.016666666666666666, 0);
+      converters["u/min"] = new RevitUnitConversion(DisplayUnitType.DUT_CYCLES_PER_SECOND, 0.016666666666666666, 0);
       converters["sec-1"] = new RevitUnitConversion(DisplayUnitType.DUT_CYCLES_PER_SECOND, 1.0, 0);
 
       //viscosity
-      converters["cp"] = new RevitUnitConversion(DisplayUnitType.DUT_PASCAL_SECONDS, 1.0, 0);
-      converters["kg/m s"] = new RevitUnitConversion(DisplayUnitType.DUT_PASCAL_SECONDS, 1000.0, 0);
-      converters["n s/m^2"] = new RevitUnitConversion(DisplayUnitType.DUT_PASCAL_SECONDS, 1000.0, 0);
-      converters["n s/m²"] = new RevitUnitConversion(DisplayUnitType.DUT_PASCAL_SECONDS, 1000.0, 0);
-      converters["10^-6kg/m s"] = new RevitUnitConversion(DisplayUnitType.DUT_PASCAL_SECONDS, 0.001, 0);
-      converters["cst"] = new RevitUnitConversion(DisplayUnitType.DUT_PASCAL_SECONDS, 1.0, 0);
-      converters["m2/s"] = new RevitUnitConversion(DisplayUnitType.DUT_PASCAL_SECONDS, 0.000001, 0);
-      converters["mm2/s"] = new RevitUnitConversion(DisplayUnitType.DUT_PASCAL_SECONDS, 1, 0);
+      converters["cp"] = new RevitUnitConversion(DisplayUnitType.DUT_CENTIPOISES, 1.0, 0);
+      converters["kg/m s"] = new RevitUnitConversion(DisplayUnitType.DUT_CENTIPOISES, 1000.0, 0);
+      converters["n s/m^2"] = new RevitUnitConversion(DisplayUnitType.DUT_CENTIPOISES, 1000.0, 0);
+      converters["n s/m²"] = new RevitUnitConversion(DisplayUnitType.DUT_CENTIPOISES, 1000.0, 0);
+      converters["10^-6kg/m s"] = new RevitUnitConversion(DisplayUnitType.DUT_CENTIPOISES, 0.001, 0);
+      converters["cst"] = new RevitUnitConversion(DisplayUnitType.DUT_CENTIPOISES, 1.0, 0);
+      converters["m2/s"] = new RevitUnitConversion(DisplayUnitType.DUT_CENTIPOISES, 1000000.0, 0);
+      converters["mm2/s"] = new RevitUnitConversion(DisplayUnitType.DUT_CENTIPOISES, 1, 0);
 
       //electric current
       converters["a"] = new RevitUnitConversion(DisplayUnitType.DUT_AMPERES, 1.0, 0);
@@ -292,13 +292,13 @@ namespace Rentadex.BelriTia.Revit
 
       //heat conductivity
       converters["w/m k"] = new RevitUnitConversion(DisplayUnitType.DUT_WATTS_PER_METER_KELVIN, 1.0, 0);
-      converters["mw/m k"] = new RevitUnitConversion(DisplayUnitType.DUT_WATTS_PER_METER_KELVIN, 1000.0, 0);
-      converters["10^-3w/m k"] = new RevitUnitConversion(DisplayUnitType.DUT_WATTS_PER_METER_KELVIN, 1000.0, 0);
+      converters["mw/m k"] = new RevitUnitConversion(DisplayUnitType.DUT_WATTS_PER_METER_KELVIN, 0.001, 0);
+      converters["10^-3w/m k"] = new RevitUnitConversion(DisplayUnitType.DUT_WATTS_PER_METER_KELVIN, 0.001, 0);
 
       //thermal conductivity of thermal insulation
       converters["w/m2 k"] = new RevitUnitConversion(DisplayUnitType.DUT_WATTS_PER_SQUARE_METER_KELVIN, 1.0, 0);
-      converters["mw/m2 k"] = new RevitUnitConversion(DisplayUnitType.DUT_WATTS_PER_SQUARE_METER_KELVIN, 1000.0, 0);
-      converters["10^-3w/m2 k"] = new RevitUnitConversion(DisplayUnitType.DUT_WATTS_PER_SQUARE_METER_KELVIN, 1000.0, 0);
+      converters["mw/m2 k"] = new RevitUnitConversion(DisplayUnitType.DUT_WATTS_PER_SQUARE_METER_KELVIN, 0.001, 0);
+      converters["10^-3w/m2 k"] = new RevitUnitConversion(DisplayUnitType.DUT_WATTS_PER_SQUARE_METER_KELVIN, 0.001, 0);
 
       //surface tension
       converters["n/m"] = new RevitUnitConversion(DisplayUnitType.DUT_NEWTONS_PER_METER, 1.0, 0);
@@ -430,7 +430,7 @@ namespace Rentadex.BelriTia.Revit
       parameterTypes["m w.c."] = ParameterType.Stress.ToString();
       parameterTypes["mmws"] = ParameterType.Stress.ToString();
       parameterTypes["mm w.c."] = ParameterType.Stress.ToString();
-      parameterTypes["N/mm^2"] = ParameterType.Stress.ToString();
+      parameterTypes["n/mm^2"] = ParameterType.Stress.ToString();
 
       parameterTypes["km/h"] = ParameterType.Speed.ToString();
       parameterTypes["m/s"] = ParameterType.Speed.ToString();
@@ -481,12 +481,12 @@ namespace Rentadex.BelriTia.Revit
       parameterTypes["j"] = ParameterType.HVACEnergy.ToString();
       parameterTypes["nm"] = ParameterType.HVACEnergy.ToString();
       parameterTypes["kcal"] = ParameterType.HVACEnergy.ToString();
-      parameterTypes["ps"] = ParameterType.HVACEnergy.ToString();
+      parameterTypes["ps"] = ParameterType.HVACPower.ToString();
 
       parameterTypes["1/h"] = ParameterType.HVACFrequency.ToString();
       parameterTypes["1/min"] = ParameterType.HVACFrequency.ToString();
       parameterTypes["1/s"] = ParameterType.HVACFrequency.ToString();
-      parameterTypes["U/min"] = ParameterType.HVACFrequency.ToString();
+      parameterTypes["u/min"] = ParameterType.HVACFrequency.ToString();
       parameterTypes["sec-1"] = ParameterType.HVACFrequency.ToString();
 
       parameterTypes["cp"] = ParameterType.HVACViscosity.ToString();

@@ -30,6 +30,8 @@ namespace Rentadex.Tests.Revit
         [InlineData("N/mm^2", 1, 1e6)]
         [InlineData("mw/m k", 1000, 1)]
         [InlineData("U/min", 1500, 25)]
+        [InlineData("m2/s", 1, 1e6)]
+        [InlineData("kg/(m*s^2)", 1, 1)]
         [InlineData("°c", 20, 293.15)]
         public void EachKindOfFactorReachesTheRightInternalValue(string unit, double value, double expectedInSi)
         {
@@ -38,7 +40,7 @@ namespace Rentadex.Tests.Revit
             Assert.Equal(value, RevitUnitUtils.ConvertFromInternalUnits(unit, si), 6);
         }
 
-        /// <summary>Internal units back to the SI unit each case's expectation is given in (mm, cm³, s, Pa, W/m K, Hz, K).</summary>
+        /// <summary>Internal units back to the unit each case's expectation is given in (mm, cm³, s, Pa, W/m K, Hz, cP, K).</summary>
         private static double SiOf(string unit, double internalValue)
         {
             switch (unit)
@@ -46,9 +48,10 @@ namespace Rentadex.Tests.Revit
                 case "µm": return UnitUtils.ConvertFromInternalUnits(internalValue, UnitTypeId.Millimeters);
                 case "dm³": case "dm3": return UnitUtils.ConvertFromInternalUnits(internalValue, UnitTypeId.CubicCentimeters);
                 case "weeks": return UnitUtils.ConvertFromInternalUnits(internalValue, UnitTypeId.Seconds);
-                case "N/mm^2": return UnitUtils.ConvertFromInternalUnits(internalValue, UnitTypeId.Pascals);
+                case "N/mm^2": case "kg/(m*s^2)": return UnitUtils.ConvertFromInternalUnits(internalValue, UnitTypeId.Pascals);
                 case "mw/m k": return UnitUtils.ConvertFromInternalUnits(internalValue, UnitTypeId.WattsPerMeterKelvin);
                 case "U/min": return UnitUtils.ConvertFromInternalUnits(internalValue, UnitTypeId.CyclesPerSecond);
+                case "m2/s": return UnitUtils.ConvertFromInternalUnits(internalValue, UnitTypeId.Centipoises);
                 default: return UnitUtils.ConvertFromInternalUnits(internalValue, UnitTypeId.Kelvin);
             }
         }
@@ -63,6 +66,8 @@ namespace Rentadex.Tests.Revit
             {
                 Assert.NotEqual(SpecTypeId.String.Text, ParameterUtils.GetParameterType(RevitUnitUtils.GetMatchingParameterType(unit)));
             }
+
+            Assert.Equal(SpecTypeId.HvacPower, ParameterUtils.GetParameterType(RevitUnitUtils.GetMatchingParameterType("PS")));
         }
 
         [Fact]

@@ -159,7 +159,7 @@ namespace Rentadex.BelriTia.Revit
             converters["pa"] = new RevitUnitConversion(UnitTypeId.Pascals, 1, 0);
             converters["psi"] = new RevitUnitConversion(UnitTypeId.PoundsForcePerSquareInch, 1, 0);
             converters["n/m^2"] = new RevitUnitConversion(UnitTypeId.NewtonsPerSquareMeter, 1, 0);
-            converters["kg/(m*s^2)"] = new RevitUnitConversion(UnitTypeId.KilogramsPerSquareMeter, 1, 0);
+            converters["kg/(m*s^2)"] = new RevitUnitConversion(UnitTypeId.Pascals, 1, 0);
             converters["bar"] = new RevitUnitConversion(UnitTypeId.Bars, 1, 0);
             // Millibar is stored as bar, so 250 mbar times 0.001 gives 0.25 bar.
             converters["mbar"] = new RevitUnitConversion(UnitTypeId.Bars, 0.001, 0);
@@ -260,7 +260,7 @@ namespace Rentadex.BelriTia.Revit
             converters["n s/m²"] = new RevitUnitConversion(UnitTypeId.Centipoises, 1000, 0);
             converters["10^-6kg/m s"] = new RevitUnitConversion(UnitTypeId.Centipoises, 0.001, 0);
             converters["cst"] = new RevitUnitConversion(UnitTypeId.Centipoises, 1, 0);
-            converters["m2/s"] = new RevitUnitConversion(UnitTypeId.Centipoises, 0.000001, 0);
+            converters["m2/s"] = new RevitUnitConversion(UnitTypeId.Centipoises, 1e6, 0);
             converters["mm2/s"] = new RevitUnitConversion(UnitTypeId.Centipoises, 1, 0);
             #endregion
             #region Electrical
@@ -449,7 +449,7 @@ namespace Rentadex.BelriTia.Revit
             parameterTypes["j"] = "Energy";
             parameterTypes["nm"] = "Energy";
             parameterTypes["kcal"] = "Energy";
-            parameterTypes["ps"] = "Energy";
+            parameterTypes["ps"] = "HvacPower";
             parameterTypes["1/h"] = "Rotation";
             parameterTypes["1/min"] = "Rotation";
             parameterTypes["1/s"] = "Rotation";
