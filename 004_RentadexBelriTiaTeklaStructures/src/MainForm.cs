@@ -94,8 +94,9 @@ namespace Rentadex.BelriTia.TeklaStructures
             this.ControlBox = false;
             base.SuspendLayout();
 
-            // The button panel is added before the fill panel so that docking reserves the bottom
-            // strip first. The labels then fill the rest.
+            // Docking runs from the last control added to the first, so the fill panel, added
+            // last, is brought to the front: the bottom strip is docked first and the labels then
+            // fill the rest.
             var panelButtons = new Panel()
             {
                 Dock = DockStyle.Bottom,
@@ -129,6 +130,7 @@ namespace Rentadex.BelriTia.TeklaStructures
             panel.Controls.Add(labelCopyright);
             panel.ResumeLayout(true);
             this.Controls.Add(panel);
+            panel.BringToFront();
             base.ResumeLayout(true);
         }
 

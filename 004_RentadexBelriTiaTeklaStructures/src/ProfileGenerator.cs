@@ -80,8 +80,8 @@ namespace Rentadex.BelriTia.TeklaStructures
             // Split throws.
             var result_path = System.IO.Path.Combine(macroDir.Split(';')[0], "modeling");
             // Doubled backslashes, for example from an option value that ends in one, are
-            // collapsed to single backslashes.
-            return result_path.Replace(@"\\", @"\");
+            // collapsed to single backslashes; the two that begin a network share path stay.
+            return (result_path.StartsWith(@"\\") ? @"\" : string.Empty) + result_path.Replace(@"\\", @"\");
         }
 
         /// <summary>

@@ -21,7 +21,7 @@ namespace Rentadex.Tests.Tekla
         public void DialogOpensAndClosesWithOk()
         {
             string output = Host.Run("teklahost.exe", "dialog CNSReplace\nclick OK\nquit\n");
-            Assert.Contains("dialog Info: OK | partcatalog.example | Version 12", output);
+            Assert.Contains("dialog Info: partcatalog.example | Version 12 | (c) 2018-2024 Northwind Parts Inc. | OK", output);
             Assert.Contains("dialog closed\n", output);
         }
 

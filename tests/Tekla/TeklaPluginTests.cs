@@ -3,6 +3,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Runtime.CompilerServices;
+using System.Windows.Forms;
 using Rentadex.BelriTia.TeklaStructures;
 using Tekla.Structures.Catalogs;
 using Tekla.Structures.Model;
@@ -10,7 +11,7 @@ using Xunit;
 
 namespace Rentadex.Tests.Tekla
 {
-    /// <summary>The plug-in state as the host loads and ends it, and the rules of the .inp parser.</summary>
+    /// <summary>The plug-in state as the host loads and ends it, the dialog's layout, and the rules of the .inp parser.</summary>
     public class TeklaPluginTests
     {
         public TeklaPluginTests()
@@ -41,6 +42,18 @@ namespace Rentadex.Tests.Tekla
             Assert.Null(Configuration.Instance());
             Type guiHandler = typeof(InsertPlugin).Assembly.GetType("Rentadex.BelriTia.TeklaStructures.GuiHandler");
             Assert.Null(guiHandler.GetField("theOne", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null));
+        }
+
+        [Fact]
+        public void TheDialogsButtonStripLiesBelowItsInfoPanel()
+        {
+            using (MainForm form = new MainForm())
+            {
+                form.Show();
+                Control buttons = form.Controls.Cast<Control>().Single(control => control.Dock == DockStyle.Bottom);
+                Control info = form.Controls.Cast<Control>().Single(control => control.Dock == DockStyle.Fill);
+                Assert.True(info.Bottom <= buttons.Top, "info panel " + info.Bounds + ", button strip " + buttons.Bounds);
+            }
         }
 
         [Fact]

@@ -19,10 +19,10 @@ namespace Rentadex.Tests.Tekla
             File.WriteAllText(Path.Combine(model, "bracket.tsc"), "TSC\nName=Bracket\nProfile=PL10*100\nStart=0 0 0\nEnd=0 0 200\nInputAssignment=\n");
         }
 
-        private string Run(string part, string input)
+        private string Run(string part, string input, string macroDirectory = null)
         {
             File.WriteAllText(Path.Combine(model, "part.txt"), part);
-            return Host.Run("teklahost.exe", input + "quit\n", "\"" + model + "\"", "XS_MACRO_DIRECTORY=" + Path.Combine(model, "macros"));
+            return Host.Run("teklahost.exe", input + "quit\n", "\"" + model + "\"", "XS_MACRO_DIRECTORY=" + (macroDirectory ?? Path.Combine(model, "macros")));
         }
 
         private const string Profile = "Name=HEA200\nFormat=PROFILE\nLength=1000\n";
@@ -68,6 +68,16 @@ namespace Rentadex.Tests.Tekla
             Assert.Equal("HEA200\nRDX_T100\n", File.ReadAllText(Path.Combine(model, "shapes.txt")));
             string missing = Run("Name=RDX_NONE\nFormat=PROFILE\nLength=500\n", "run CNSInsert\n0 0 0\n");
             Assert.Contains("message box Profile Error\nrun failed: Profile Import Error\n", missing);
+        }
+
+        [Fact]
+        public void AMacroDirectoryOnANetworkShareKeepsItsLeadingDoubleBackslash()
+        {
+            // Here a share path is a name in the host's working folder, the temporary folder.
+            string share = @"\\rdx-" + Guid.NewGuid().ToString("N") + @"\macros";
+            string output = Run("Name=RDX_T100\nFormat=PROFILE\nLength=500\nShape=T 100x100x10\n", "run CNSInsert\n0 0 0\n", share);
+            Assert.Contains("#1 Beam RDX_T100 RDX_T100 (0, 0, 0)-(500, 0, 0)", output);
+            File.Delete(Path.Combine(Path.GetTempPath(), share + @"\modeling\RDX_T100.cs"));
         }
 
         [Fact]

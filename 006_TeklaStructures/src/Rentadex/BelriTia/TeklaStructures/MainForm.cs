@@ -78,8 +78,9 @@ namespace Rentadex.BelriTia.TeklaStructures
 
             SuspendLayout();
 
-            // The bottom panel is added before the fill panel, so docking reserves the button
-            // strip first and the info panel fills what remains.
+            // Docking runs from the last control added to the first, so the fill panel, added
+            // last, is brought to the front: the button strip is docked first and the info panel
+            // fills what remains.
             var buttonsPanel = new Panel
             {
                 Dock = DockStyle.Bottom,
@@ -137,6 +138,7 @@ namespace Rentadex.BelriTia.TeklaStructures
             infoPanel.ResumeLayout(true);
 
             Controls.Add(infoPanel);
+            infoPanel.BringToFront();
 
             ResumeLayout(true);
         }

@@ -79,8 +79,9 @@ namespace Rentadex.BelriTia.TeklaStructures
             // used, with a "modeling" subfolder added.
             Tekla.Structures.TeklaStructuresSettings.GetAdvancedOption("XS_MACRO_DIRECTORY", ref macroDirectory);
             string xs_macro_directory = Path.Combine(macroDirectory.Split(';')[0], @"modeling");
-            // Collapses doubled backslashes so the path matches the form that RunMacro resolves.
-            return xs_macro_directory.Replace(@"\\", @"\");
+            // Collapses doubled backslashes so the path matches the form that RunMacro resolves;
+            // the two that begin a network share path stay.
+            return (xs_macro_directory.StartsWith(@"\\") ? @"\" : string.Empty) + xs_macro_directory.Replace(@"\\", @"\");
         }
 
         private static void EnsureTemporaryFilesDirectory(string path)
