@@ -136,9 +136,9 @@ namespace Rentadex.BelriTia.Revit
             _server = server;
             _client = client;
             _url = _configuration.StartupUrl;
-            // The stored URL is lower-cased while later navigations keep their case; Navigate
-            // compares ignoring case, so both forms match.
-            _url = _configuration.StartupUrl.ToLowerInvariant();
+            // The stored URL keeps its case, since path and query are case-sensitive: the first
+            // page and Reload load it as given. Navigate compares ignoring case.
+            _url = _configuration.StartupUrl;
             _cookies = new List<CoreWebView2Cookie>();
             _interceptedUrls = new List<string>();
         }

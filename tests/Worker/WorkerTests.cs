@@ -81,6 +81,18 @@ namespace Rentadex.Tests.Worker
         }
 
         [Fact]
+        public void ReloadRevisitsTheStartAddressAsGiven()
+        {
+            WorkerConfiguration configuration = new WorkerConfiguration();
+            configuration.StartupUrl = "https://localhost/Catalog/Part?Id=AB12";
+            WorkerApplication application = new WorkerApplication(configuration, new WorkerNamedPipeServer(configuration), new WorkerNamedPipeClient(configuration));
+            string requested = null;
+            application.NavigationRequested += (sender, e) => requested = e.Url;
+            Assert.True(application.Reload());
+            Assert.Equal("https://localhost/Catalog/Part?Id=AB12", requested);
+        }
+
+        [Fact]
         public void DisconnectEndsTheWorker()
         {
             using (StartedWorker worker = new StartedWorker())
