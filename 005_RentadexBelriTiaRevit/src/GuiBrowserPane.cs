@@ -235,7 +235,7 @@ namespace Rentadex.BelriTia.Revit
         {
             string[] arguments = e.Message.Split(';');
             // A message without ';' makes arguments[1] throw. The server loop swallows that and
-            // writes no reply.
+            // replies with the default "Void;".
             string command = arguments[0];
             if (command == "Connect")
             {

@@ -69,6 +69,9 @@ namespace Rentadex.BelriTia.Revit
             this._helperHWND = this._application.CreateWebView();
             // Reparents the helper's window into the host panel so it renders inside the pane.
             GuiNativeMethods.SetParent(this._helperHWND, this._hostPanel.Handle);
+            // Fills the panel at once: the panel may already have its final size, and then no
+            // resize follows.
+            this.OnResize(this, System.EventArgs.Empty);
         }
         #endregion
         #region Fields - GuiBrowserPaneControl

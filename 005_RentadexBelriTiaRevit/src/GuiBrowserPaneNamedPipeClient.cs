@@ -42,6 +42,9 @@ namespace Rentadex.BelriTia.Revit
                 }
                 catch (System.Exception)
                 {
+                    // Left unconnected, so a later Connect tries again.
+                    this._client?.Dispose();
+                    this._client = null;
                 }
             }
         }
@@ -80,10 +83,11 @@ namespace Rentadex.BelriTia.Revit
                 {
                     this._writer.WriteLine(string.Format("{0};{1}", "CreateWebView", this._configuration.ServerPipeName));
                     this._writer.Flush();
-                    // Polls every 250 ms until a reply is available.
-                    while (this._reader.EndOfStream)
+                    // EndOfStream waits for the reply line; it is true only when the helper has
+                    // closed its end, and then no reply comes.
+                    if (this._reader.EndOfStream)
                     {
-                        Thread.Sleep(250);
+                        return IntPtr.Zero;
                     }
                     string response = this._reader.ReadLine();
                     // The reply is the handle as a decimal number, e.g. "264508" gives 0x4093C.

@@ -3,6 +3,7 @@ using System.IO;
 using System.IO.Pipes;
 using System.Text;
 using System.Threading;
+using System.Threading.Tasks;
 
 namespace Rentadex.BelriTia.Revit
 {
@@ -50,8 +51,8 @@ namespace Rentadex.BelriTia.Revit
         {
             if (this._thread != null)
             {
-                // Only clears the flag. The loop sees it on its next pass, and WaitForTermination
-                // waits for that.
+                // Only clears the flag. The loop sees it on its next pass, also while it waits for
+                // the helper to connect or to send, and WaitForTermination waits for that.
                 this._running = false;
             }
         }
@@ -67,29 +68,47 @@ namespace Rentadex.BelriTia.Revit
         #region Private Methods
         private void MainLoop()
         {
+            // Asynchronous, so a reply can be written while the next line is being read, and
+            // closing the pipe ends a wait that is still pending on it.
             this._server = new NamedPipeServerStream(
                 this._configuration.ServerPipeName,
                 PipeDirection.InOut,
-                1
+                1,
+                PipeTransmissionMode.Byte,
+                PipeOptions.Asynchronous
             );
-            // Blocks the thread until the helper connects.
-            this._server.WaitForConnection();
+            // Waits for the helper in passes of 250 ms, so a Stop before it connects ends the loop.
+            Task connection = this._server.WaitForConnectionAsync();
+            while (!connection.Wait(250) && this._running)
+            {
+            }
             this._reader = new StreamReader(this._server, Encoding.UTF8, false, 1024, true);
             this._writer = new StreamWriter(this._server, Encoding.UTF8, 1024, true);
             this._writer.AutoFlush = false;
+            // The next line is read in the background, so the flag is also checked while the
+            // helper sends nothing; at the end of the stream the line stays null.
+            Task<string> line = null;
             // Ends when the helper closes its end or Stop clears _running.
             while (this._server.IsConnected && this._running)
             {
-                if (!this._reader.EndOfStream)
+                line = line ?? this._reader.ReadLineAsync();
+                if (line.Status == TaskStatus.RanToCompletion && line.Result != null)
                 {
                     try
                     {
-                        GuiBrowserPaneServerMessageReceivedEventArgs _e = new GuiBrowserPaneServerMessageReceivedEventArgs(this._reader.ReadLine());
-                        this.MessageReceived?.Invoke(this, _e);
-                        // A reply is written for every message, "Void;" unless a handler sets
-                        // another one.
-                        this._writer.WriteLine(_e.Result);
-                        this._writer.Flush();
+                        GuiBrowserPaneServerMessageReceivedEventArgs _e = new GuiBrowserPaneServerMessageReceivedEventArgs(line.Result);
+                        line = null;
+                        try
+                        {
+                            this.MessageReceived?.Invoke(this, _e);
+                        }
+                        finally
+                        {
+                            // A reply is written for every message, also when a handler fails:
+                            // "Void;" unless a handler sets another one.
+                            this._writer.WriteLine(_e.Result);
+                            this._writer.Flush();
+                        }
                     }
                     catch (System.Exception)
                     {
@@ -98,11 +117,13 @@ namespace Rentadex.BelriTia.Revit
                 // Polling interval; a message can wait up to 250 ms before it is handled.
                 Thread.Sleep(250);
             }
+            // The pipe is closed first, so it is closed even when the writer cannot flush to a
+            // helper that never connected.
             try
             {
+                this._server.Close();
                 this._reader.Close();
                 this._writer.Close();
-                this._server.Close();
             }
             catch (System.Exception)
             {

@@ -12,10 +12,16 @@ namespace Rentadex.BelriTia.Revit
             // The context is bound to this command's application only for the duration of the
             // call.
             ApplicationContext.BindContext(commandData.Application, true);
-            GuiManager.Instance().ExecuteCommand(0);
-            // Delayed tasks run while the context is still bound.
-            GuiManager.Instance().ExecuteDelayedTasks();
-            ApplicationContext.BindContext(null, false);
+            try
+            {
+                GuiManager.Instance().ExecuteCommand(0);
+                // Delayed tasks run while the context is still bound.
+                GuiManager.Instance().ExecuteDelayedTasks();
+            }
+            finally
+            {
+                ApplicationContext.BindContext(null, false);
+            }
             return Autodesk.Revit.UI.Result.Succeeded;
         }
     }

@@ -102,6 +102,9 @@ namespace Rentadex.BelriTia.Revit
             _helperHWND = helperHWND;
             IntPtr handle = _hostPanel.Handle;
             GuiNativeMethods.SetParent(_helperHWND, handle);
+            // Fills the panel at once: the panel may already have its final size, and then no
+            // resize follows.
+            OnResize(this, EventArgs.Empty);
             System.GC.KeepAlive(this);
         }
 

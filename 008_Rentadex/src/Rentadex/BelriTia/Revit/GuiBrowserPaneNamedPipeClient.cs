@@ -39,7 +39,9 @@ namespace Rentadex.BelriTia.Revit
 				}
 				catch (Exception)
 				{
-
+					// Left unconnected, so a later Connect tries again.
+					_client?.Dispose();
+					_client = null;
 				}
 			}
 			System.GC.KeepAlive(this);
@@ -84,10 +86,11 @@ namespace Rentadex.BelriTia.Revit
 					_writer.WriteLine(String.Format("CreateWebView;{0}", _configuration.ServerPipeName));
 					_writer.Flush();
 
-					// Polls every 250 ms until the helper's reply line is there.
-					while (_reader.EndOfStream == true)
+					// EndOfStream waits for the helper's reply line; it is true only when the helper
+					// has closed its end, and then no reply comes.
+					if (_reader.EndOfStream == true)
 					{
-						System.Threading.Thread.Sleep(250);
+						return IntPtr.Zero;
 					}
 
 					string str = _reader.ReadLine();

@@ -53,8 +53,8 @@ namespace Rentadex.BelriTia.Revit
 		{
 			if (_thread != null)
 			{
-				// Only requests the stop; the loop checks the flag once per 250 ms pass, and not
-				// while it still waits for the helper to connect.
+				// Only requests the stop; the loop checks the flag once per 250 ms pass, also while
+				// it still waits for the helper to connect.
 				_running = false;
 			}
 		}
@@ -71,28 +71,44 @@ namespace Rentadex.BelriTia.Revit
 		private void MainLoop()
 		{
 			// Allows one instance only, so a second server on the same name cannot be created.
-			_server = new System.IO.Pipes.NamedPipeServerStream(_configuration.ServerPipeName, System.IO.Pipes.PipeDirection.InOut, 1);
-			_server.WaitForConnection();
+			// Asynchronous, so a reply can be written while the next line is being read, and closing
+			// the pipe ends a wait that is still pending on it.
+			_server = new System.IO.Pipes.NamedPipeServerStream(_configuration.ServerPipeName, System.IO.Pipes.PipeDirection.InOut, 1, System.IO.Pipes.PipeTransmissionMode.Byte, System.IO.Pipes.PipeOptions.Asynchronous);
+			// Waits for the helper in passes of 250 ms, so a Stop before it connects ends the loop.
+			System.Threading.Tasks.Task connection = _server.WaitForConnectionAsync();
+			while ((connection.Wait(250) == false) && (_running == true))
+			{
+			}
 
 			_reader = new System.IO.StreamReader(_server, System.Text.Encoding.UTF8, false, 1024, true);
 			_writer = new System.IO.StreamWriter(_server, System.Text.Encoding.UTF8, 1024, true);
 			_writer.AutoFlush = false;
 
+			// The next line is read in the background, so the flag is also checked while the
+			// helper sends nothing; at the end of the stream the line stays null.
+			System.Threading.Tasks.Task<string> line = null;
 			for (; (_server.IsConnected == true) && (_running == true); )
 			{
-				if (_reader.EndOfStream == false)
+				line = line ?? _reader.ReadLineAsync();
+				if ((line.Status == System.Threading.Tasks.TaskStatus.RanToCompletion) && (line.Result != null))
 				{
 					try
 					{
-						GuiBrowserPaneServerMessageReceivedEventArgs args = new GuiBrowserPaneServerMessageReceivedEventArgs(_reader.ReadLine());
+						GuiBrowserPaneServerMessageReceivedEventArgs args = new GuiBrowserPaneServerMessageReceivedEventArgs(line.Result);
+						line = null;
 						EventHandler<GuiBrowserPaneServerMessageReceivedEventArgs> handler = this.MessageReceived;
-						if (handler != null)
-							handler(this, args);
-
-						// A reply is written even when no handler is attached, so the helper's
-						// read is answered.
-						_writer.WriteLine(args.Result);
-						_writer.Flush();
+						try
+						{
+							if (handler != null)
+								handler(this, args);
+						}
+						finally
+						{
+							// A reply is written even when no handler is attached or a handler
+							// fails, so the helper's read is answered.
+							_writer.WriteLine(args.Result);
+							_writer.Flush();
+						}
 					}
 					catch (Exception)
 					{
@@ -105,12 +121,13 @@ namespace Rentadex.BelriTia.Revit
 				System.Threading.Thread.Sleep(250);
 			}
 
-			// cleanup
+			// cleanup: the pipe first, so it is closed even when the writer cannot flush to a
+			// helper that never connected
 			try
 			{
+				_server.Close();
 				_reader.Close();
 				_writer.Close();
-				_server.Close();
 			}
 			catch (Exception)
 			{

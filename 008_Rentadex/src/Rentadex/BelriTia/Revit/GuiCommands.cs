@@ -17,17 +17,21 @@ namespace Rentadex.BelriTia.Revit
         {
             // prepare context
             ApplicationContext.BindContext(commandData.Application, true);
-
-            // update manager
-            GuiManager manager = GuiManager.Instance();
-            // Command numbers 0 to 11 map one to one onto these classes; this one must stay 0,
-            // matching GuiCommandCanExecute0.
-            manager.ExecuteCommand(0);
-            // Delayed tasks run here, while the UI application is still bound to the context.
-            manager.ExecuteDelayedTasks();
-
-            // finish context
-            ApplicationContext.BindContext(default(Autodesk.Revit.UI.UIApplication), false);
+            try
+            {
+                // update manager
+                GuiManager manager = GuiManager.Instance();
+                // Command numbers 0 to 11 map one to one onto these classes; this one must stay 0,
+                // matching GuiCommandCanExecute0.
+                manager.ExecuteCommand(0);
+                // Delayed tasks run here, while the UI application is still bound to the context.
+                manager.ExecuteDelayedTasks();
+            }
+            finally
+            {
+                // finish context
+                ApplicationContext.BindContext(default(Autodesk.Revit.UI.UIApplication), false);
+            }
             // Reports Succeeded whatever the manager did; message is never set.
             return Autodesk.Revit.UI.Result.Succeeded;
         }
@@ -61,14 +65,18 @@ namespace Rentadex.BelriTia.Revit
         {
             // prepare context
             ApplicationContext.BindContext(commandData.Application, true);
-
-            // update manager
-            GuiManager manager = GuiManager.Instance();
-            manager.ExecuteCommand(1);
-            manager.ExecuteDelayedTasks();
-
-            // finish context
-            ApplicationContext.BindContext(default(Autodesk.Revit.UI.UIApplication), false);
+            try
+            {
+                // update manager
+                GuiManager manager = GuiManager.Instance();
+                manager.ExecuteCommand(1);
+                manager.ExecuteDelayedTasks();
+            }
+            finally
+            {
+                // finish context
+                ApplicationContext.BindContext(default(Autodesk.Revit.UI.UIApplication), false);
+            }
             return Autodesk.Revit.UI.Result.Succeeded;
         }
     }
@@ -100,14 +108,18 @@ namespace Rentadex.BelriTia.Revit
         {
             // prepare context
             ApplicationContext.BindContext(commandData.Application, true);
-
-            // update manager
-            GuiManager manager = GuiManager.Instance();
-            manager.ExecuteCommand(2);
-            manager.ExecuteDelayedTasks();
-
-            // finish context
-            ApplicationContext.BindContext(default(Autodesk.Revit.UI.UIApplication), false);
+            try
+            {
+                // update manager
+                GuiManager manager = GuiManager.Instance();
+                manager.ExecuteCommand(2);
+                manager.ExecuteDelayedTasks();
+            }
+            finally
+            {
+                // finish context
+                ApplicationContext.BindContext(default(Autodesk.Revit.UI.UIApplication), false);
+            }
             return Autodesk.Revit.UI.Result.Succeeded;
         }
     }
@@ -139,14 +151,18 @@ namespace Rentadex.BelriTia.Revit
         {
             // prepare context
             ApplicationContext.BindContext(commandData.Application, true);
-
-            // update manager
-            GuiManager manager = GuiManager.Instance();
-            manager.ExecuteCommand(3);
-            manager.ExecuteDelayedTasks();
-
-            // finish context
-            ApplicationContext.BindContext(default(Autodesk.Revit.UI.UIApplication), false);
+            try
+            {
+                // update manager
+                GuiManager manager = GuiManager.Instance();
+                manager.ExecuteCommand(3);
+                manager.ExecuteDelayedTasks();
+            }
+            finally
+            {
+                // finish context
+                ApplicationContext.BindContext(default(Autodesk.Revit.UI.UIApplication), false);
+            }
             return Autodesk.Revit.UI.Result.Succeeded;
         }
     }
@@ -178,14 +194,18 @@ namespace Rentadex.BelriTia.Revit
         {
             // prepare context
             ApplicationContext.BindContext(commandData.Application, true);
-
-            // update manager
-            GuiManager manager = GuiManager.Instance();
-            manager.ExecuteCommand(4);
-            manager.ExecuteDelayedTasks();
-
-            // finish context
-            ApplicationContext.BindContext(default(Autodesk.Revit.UI.UIApplication), false);
+            try
+            {
+                // update manager
+                GuiManager manager = GuiManager.Instance();
+                manager.ExecuteCommand(4);
+                manager.ExecuteDelayedTasks();
+            }
+            finally
+            {
+                // finish context
+                ApplicationContext.BindContext(default(Autodesk.Revit.UI.UIApplication), false);
+            }
             return Autodesk.Revit.UI.Result.Succeeded;
         }
     }
@@ -217,14 +237,18 @@ namespace Rentadex.BelriTia.Revit
         {
             // prepare context
             ApplicationContext.BindContext(commandData.Application, true);
-
-            // update manager
-            GuiManager manager = GuiManager.Instance();
-            manager.ExecuteCommand(5);
-            manager.ExecuteDelayedTasks();
-
-            // finish context
-            ApplicationContext.BindContext(default(Autodesk.Revit.UI.UIApplication), false);
+            try
+            {
+                // update manager
+                GuiManager manager = GuiManager.Instance();
+                manager.ExecuteCommand(5);
+                manager.ExecuteDelayedTasks();
+            }
+            finally
+            {
+                // finish context
+                ApplicationContext.BindContext(default(Autodesk.Revit.UI.UIApplication), false);
+            }
             return Autodesk.Revit.UI.Result.Succeeded;
         }
     }
@@ -256,14 +280,18 @@ namespace Rentadex.BelriTia.Revit
         {
             // prepare context
             ApplicationContext.BindContext(commandData.Application, true);
-
-            // update manager
-            GuiManager manager = GuiManager.Instance();
-            manager.ExecuteCommand(6);
-            manager.ExecuteDelayedTasks();
-
-            // finish context
-            ApplicationContext.BindContext(default(Autodesk.Revit.UI.UIApplication), false);
+            try
+            {
+                // update manager
+                GuiManager manager = GuiManager.Instance();
+                manager.ExecuteCommand(6);
+                manager.ExecuteDelayedTasks();
+            }
+            finally
+            {
+                // finish context
+                ApplicationContext.BindContext(default(Autodesk.Revit.UI.UIApplication), false);
+            }
             return Autodesk.Revit.UI.Result.Succeeded;
         }
     }
@@ -295,14 +323,18 @@ namespace Rentadex.BelriTia.Revit
         {
             // prepare context
             ApplicationContext.BindContext(commandData.Application, true);
-
-            // update manager
-            GuiManager manager = GuiManager.Instance();
-            manager.ExecuteCommand(7);
-            manager.ExecuteDelayedTasks();
-
-            // finish context
-            ApplicationContext.BindContext(default(Autodesk.Revit.UI.UIApplication), false);
+            try
+            {
+                // update manager
+                GuiManager manager = GuiManager.Instance();
+                manager.ExecuteCommand(7);
+                manager.ExecuteDelayedTasks();
+            }
+            finally
+            {
+                // finish context
+                ApplicationContext.BindContext(default(Autodesk.Revit.UI.UIApplication), false);
+            }
             return Autodesk.Revit.UI.Result.Succeeded;
         }
     }
@@ -334,14 +366,18 @@ namespace Rentadex.BelriTia.Revit
         {
             // prepare context
             ApplicationContext.BindContext(commandData.Application, true);
-
-            // update manager
-            GuiManager manager = GuiManager.Instance();
-            manager.ExecuteCommand(8);
-            manager.ExecuteDelayedTasks();
-
-            // finish context
-            ApplicationContext.BindContext(default(Autodesk.Revit.UI.UIApplication), false);
+            try
+            {
+                // update manager
+                GuiManager manager = GuiManager.Instance();
+                manager.ExecuteCommand(8);
+                manager.ExecuteDelayedTasks();
+            }
+            finally
+            {
+                // finish context
+                ApplicationContext.BindContext(default(Autodesk.Revit.UI.UIApplication), false);
+            }
             return Autodesk.Revit.UI.Result.Succeeded;
         }
     }
@@ -373,14 +409,18 @@ namespace Rentadex.BelriTia.Revit
         {
             // prepare context
             ApplicationContext.BindContext(commandData.Application, true);
-
-            // update manager
-            GuiManager manager = GuiManager.Instance();
-            manager.ExecuteCommand(9);
-            manager.ExecuteDelayedTasks();
-
-            // finish context
-            ApplicationContext.BindContext(default(Autodesk.Revit.UI.UIApplication), false);
+            try
+            {
+                // update manager
+                GuiManager manager = GuiManager.Instance();
+                manager.ExecuteCommand(9);
+                manager.ExecuteDelayedTasks();
+            }
+            finally
+            {
+                // finish context
+                ApplicationContext.BindContext(default(Autodesk.Revit.UI.UIApplication), false);
+            }
             return Autodesk.Revit.UI.Result.Succeeded;
         }
     }
@@ -412,14 +452,18 @@ namespace Rentadex.BelriTia.Revit
         {
             // prepare context
             ApplicationContext.BindContext(commandData.Application, true);
-
-            // update manager
-            GuiManager manager = GuiManager.Instance();
-            manager.ExecuteCommand(10);
-            manager.ExecuteDelayedTasks();
-
-            // finish context
-            ApplicationContext.BindContext(default(Autodesk.Revit.UI.UIApplication), false);
+            try
+            {
+                // update manager
+                GuiManager manager = GuiManager.Instance();
+                manager.ExecuteCommand(10);
+                manager.ExecuteDelayedTasks();
+            }
+            finally
+            {
+                // finish context
+                ApplicationContext.BindContext(default(Autodesk.Revit.UI.UIApplication), false);
+            }
             return Autodesk.Revit.UI.Result.Succeeded;
         }
     }
@@ -451,14 +495,18 @@ namespace Rentadex.BelriTia.Revit
         {
             // prepare context
             ApplicationContext.BindContext(commandData.Application, true);
-
-            // update manager
-            GuiManager manager = GuiManager.Instance();
-            manager.ExecuteCommand(11);
-            manager.ExecuteDelayedTasks();
-
-            // finish context
-            ApplicationContext.BindContext(default(Autodesk.Revit.UI.UIApplication), false);
+            try
+            {
+                // update manager
+                GuiManager manager = GuiManager.Instance();
+                manager.ExecuteCommand(11);
+                manager.ExecuteDelayedTasks();
+            }
+            finally
+            {
+                // finish context
+                ApplicationContext.BindContext(default(Autodesk.Revit.UI.UIApplication), false);
+            }
             return Autodesk.Revit.UI.Result.Succeeded;
         }
     }

@@ -168,13 +168,12 @@ namespace Rentadex.BelriTia.Revit {
 		[HandleProcessCorruptedStateExceptions]
 		protected virtual void Dispose( bool disposing )
 		{
-			// Dispose() passes true, so an explicit dispose runs only the managed branch. The
-			// native branch runs only when false is passed.
+			// Dispose() passes true, so an explicit dispose releases the managed parts too; the
+			// native adapter is released either way.
 			if( disposing ) {
 				ReleaseManagedResources();
-			} else {
-				ReleaseNativeResources();
 			}
+			ReleaseNativeResources();
 		}
 
 		public void Dispose()

@@ -23,14 +23,20 @@ namespace Rentadex.BelriTia.Revit
 			// Binds the Revit application for this one command; both manager calls below run while
 			// this binding is in place.
 			ApplicationContext.BindContext(commandData.Application, true);
-			GuiManager.Instance().ExecuteCommand((int)12);
-			// Delayed tasks are drained here, before the binding is cleared, so they see the same
-			// application as the command itself. Moved below the next line, they would run with a
-			// null application bound.
-			GuiManager.Instance().ExecuteDelayedTasks();
-			// Clears the binding so the context no longer refers to this application once the
-			// command returns.
-			ApplicationContext.BindContext(null, false);
+			try
+			{
+				GuiManager.Instance().ExecuteCommand((int)12);
+				// Delayed tasks are drained here, before the binding is cleared, so they see the same
+				// application as the command itself. Moved into the finally block, they would run
+				// with a null application bound.
+				GuiManager.Instance().ExecuteDelayedTasks();
+			}
+			finally
+			{
+				// Clears the binding so the context no longer refers to this application once the
+				// command returns, also when the command or a delayed task throws.
+				ApplicationContext.BindContext(null, false);
+			}
 
 			return Autodesk.Revit.UI.Result.Succeeded;
 		}
@@ -69,9 +75,15 @@ namespace Rentadex.BelriTia.Revit
 		ref string message, Autodesk.Revit.DB.ElementSet elements)
 		{
 			ApplicationContext.BindContext(commandData.Application, true);
-			GuiManager.Instance().ExecuteCommand((int)13);
-			GuiManager.Instance().ExecuteDelayedTasks();
-			ApplicationContext.BindContext(null, false);
+			try
+			{
+				GuiManager.Instance().ExecuteCommand((int)13);
+				GuiManager.Instance().ExecuteDelayedTasks();
+			}
+			finally
+			{
+				ApplicationContext.BindContext(null, false);
+			}
 
 			return Autodesk.Revit.UI.Result.Succeeded;
 		}
@@ -101,9 +113,15 @@ namespace Rentadex.BelriTia.Revit
 		ref string message, Autodesk.Revit.DB.ElementSet elements)
 		{
 			ApplicationContext.BindContext(commandData.Application, true);
-			GuiManager.Instance().ExecuteCommand((int)14);
-			GuiManager.Instance().ExecuteDelayedTasks();
-			ApplicationContext.BindContext(null, false);
+			try
+			{
+				GuiManager.Instance().ExecuteCommand((int)14);
+				GuiManager.Instance().ExecuteDelayedTasks();
+			}
+			finally
+			{
+				ApplicationContext.BindContext(null, false);
+			}
 
 			return Autodesk.Revit.UI.Result.Succeeded;
 		}
@@ -133,9 +151,15 @@ namespace Rentadex.BelriTia.Revit
 		ref string message, Autodesk.Revit.DB.ElementSet elements)
 		{
 			ApplicationContext.BindContext(commandData.Application, true);
-			GuiManager.Instance().ExecuteCommand((int)15);
-			GuiManager.Instance().ExecuteDelayedTasks();
-			ApplicationContext.BindContext(null, false);
+			try
+			{
+				GuiManager.Instance().ExecuteCommand((int)15);
+				GuiManager.Instance().ExecuteDelayedTasks();
+			}
+			finally
+			{
+				ApplicationContext.BindContext(null, false);
+			}
 
 			return Autodesk.Revit.UI.Result.Succeeded;
 		}
@@ -165,9 +189,15 @@ namespace Rentadex.BelriTia.Revit
 		ref string message, Autodesk.Revit.DB.ElementSet elements)
 		{
 			ApplicationContext.BindContext(commandData.Application, true);
-			GuiManager.Instance().ExecuteCommand((int)16);
-			GuiManager.Instance().ExecuteDelayedTasks();
-			ApplicationContext.BindContext(null, false);
+			try
+			{
+				GuiManager.Instance().ExecuteCommand((int)16);
+				GuiManager.Instance().ExecuteDelayedTasks();
+			}
+			finally
+			{
+				ApplicationContext.BindContext(null, false);
+			}
 
 			return Autodesk.Revit.UI.Result.Succeeded;
 		}
@@ -197,9 +227,15 @@ namespace Rentadex.BelriTia.Revit
 		ref string message, Autodesk.Revit.DB.ElementSet elements)
 		{
 			ApplicationContext.BindContext(commandData.Application, true);
-			GuiManager.Instance().ExecuteCommand((int)17);
-			GuiManager.Instance().ExecuteDelayedTasks();
-			ApplicationContext.BindContext(null, false);
+			try
+			{
+				GuiManager.Instance().ExecuteCommand((int)17);
+				GuiManager.Instance().ExecuteDelayedTasks();
+			}
+			finally
+			{
+				ApplicationContext.BindContext(null, false);
+			}
 
 			return Autodesk.Revit.UI.Result.Succeeded;
 		}
@@ -229,9 +265,15 @@ namespace Rentadex.BelriTia.Revit
 		ref string message, Autodesk.Revit.DB.ElementSet elements)
 		{
 			ApplicationContext.BindContext(commandData.Application, true);
-			GuiManager.Instance().ExecuteCommand((int)18);
-			GuiManager.Instance().ExecuteDelayedTasks();
-			ApplicationContext.BindContext(null, false);
+			try
+			{
+				GuiManager.Instance().ExecuteCommand((int)18);
+				GuiManager.Instance().ExecuteDelayedTasks();
+			}
+			finally
+			{
+				ApplicationContext.BindContext(null, false);
+			}
 
 			return Autodesk.Revit.UI.Result.Succeeded;
 		}
@@ -261,9 +303,15 @@ namespace Rentadex.BelriTia.Revit
 		ref string message, Autodesk.Revit.DB.ElementSet elements)
 		{
 			ApplicationContext.BindContext(commandData.Application, true);
-			GuiManager.Instance().ExecuteCommand((int)19);
-			GuiManager.Instance().ExecuteDelayedTasks();
-			ApplicationContext.BindContext(null, false);
+			try
+			{
+				GuiManager.Instance().ExecuteCommand((int)19);
+				GuiManager.Instance().ExecuteDelayedTasks();
+			}
+			finally
+			{
+				ApplicationContext.BindContext(null, false);
+			}
 
 			return Autodesk.Revit.UI.Result.Succeeded;
 		}
@@ -293,9 +341,15 @@ namespace Rentadex.BelriTia.Revit
 		ref string message, Autodesk.Revit.DB.ElementSet elements)
 		{
 			ApplicationContext.BindContext(commandData.Application, true);
-			GuiManager.Instance().ExecuteCommand((int)20);
-			GuiManager.Instance().ExecuteDelayedTasks();
-			ApplicationContext.BindContext(null, false);
+			try
+			{
+				GuiManager.Instance().ExecuteCommand((int)20);
+				GuiManager.Instance().ExecuteDelayedTasks();
+			}
+			finally
+			{
+				ApplicationContext.BindContext(null, false);
+			}
 
 			return Autodesk.Revit.UI.Result.Succeeded;
 		}
@@ -325,9 +379,15 @@ namespace Rentadex.BelriTia.Revit
 		ref string message, Autodesk.Revit.DB.ElementSet elements)
 		{
 			ApplicationContext.BindContext(commandData.Application, true);
-			GuiManager.Instance().ExecuteCommand((int)21);
-			GuiManager.Instance().ExecuteDelayedTasks();
-			ApplicationContext.BindContext(null, false);
+			try
+			{
+				GuiManager.Instance().ExecuteCommand((int)21);
+				GuiManager.Instance().ExecuteDelayedTasks();
+			}
+			finally
+			{
+				ApplicationContext.BindContext(null, false);
+			}
 
 			return Autodesk.Revit.UI.Result.Succeeded;
 		}
@@ -357,9 +417,15 @@ namespace Rentadex.BelriTia.Revit
 		ref string message, Autodesk.Revit.DB.ElementSet elements)
 		{
 			ApplicationContext.BindContext(commandData.Application, true);
-			GuiManager.Instance().ExecuteCommand((int)22);
-			GuiManager.Instance().ExecuteDelayedTasks();
-			ApplicationContext.BindContext(null, false);
+			try
+			{
+				GuiManager.Instance().ExecuteCommand((int)22);
+				GuiManager.Instance().ExecuteDelayedTasks();
+			}
+			finally
+			{
+				ApplicationContext.BindContext(null, false);
+			}
 
 			return Autodesk.Revit.UI.Result.Succeeded;
 		}
@@ -389,9 +455,15 @@ namespace Rentadex.BelriTia.Revit
 		ref string message, Autodesk.Revit.DB.ElementSet elements)
 		{
 			ApplicationContext.BindContext(commandData.Application, true);
-			GuiManager.Instance().ExecuteCommand((int)23);
-			GuiManager.Instance().ExecuteDelayedTasks();
-			ApplicationContext.BindContext(null, false);
+			try
+			{
+				GuiManager.Instance().ExecuteCommand((int)23);
+				GuiManager.Instance().ExecuteDelayedTasks();
+			}
+			finally
+			{
+				ApplicationContext.BindContext(null, false);
+			}
 
 			return Autodesk.Revit.UI.Result.Succeeded;
 		}
@@ -421,9 +493,15 @@ namespace Rentadex.BelriTia.Revit
 		ref string message, Autodesk.Revit.DB.ElementSet elements)
 		{
 			ApplicationContext.BindContext(commandData.Application, true);
-			GuiManager.Instance().ExecuteCommand((int)24);
-			GuiManager.Instance().ExecuteDelayedTasks();
-			ApplicationContext.BindContext(null, false);
+			try
+			{
+				GuiManager.Instance().ExecuteCommand((int)24);
+				GuiManager.Instance().ExecuteDelayedTasks();
+			}
+			finally
+			{
+				ApplicationContext.BindContext(null, false);
+			}
 
 			return Autodesk.Revit.UI.Result.Succeeded;
 		}
@@ -453,9 +531,15 @@ namespace Rentadex.BelriTia.Revit
 		ref string message, Autodesk.Revit.DB.ElementSet elements)
 		{
 			ApplicationContext.BindContext(commandData.Application, true);
-			GuiManager.Instance().ExecuteCommand((int)25);
-			GuiManager.Instance().ExecuteDelayedTasks();
-			ApplicationContext.BindContext(null, false);
+			try
+			{
+				GuiManager.Instance().ExecuteCommand((int)25);
+				GuiManager.Instance().ExecuteDelayedTasks();
+			}
+			finally
+			{
+				ApplicationContext.BindContext(null, false);
+			}
 
 			return Autodesk.Revit.UI.Result.Succeeded;
 		}
@@ -485,9 +569,15 @@ namespace Rentadex.BelriTia.Revit
 		ref string message, Autodesk.Revit.DB.ElementSet elements)
 		{
 			ApplicationContext.BindContext(commandData.Application, true);
-			GuiManager.Instance().ExecuteCommand((int)26);
-			GuiManager.Instance().ExecuteDelayedTasks();
-			ApplicationContext.BindContext(null, false);
+			try
+			{
+				GuiManager.Instance().ExecuteCommand((int)26);
+				GuiManager.Instance().ExecuteDelayedTasks();
+			}
+			finally
+			{
+				ApplicationContext.BindContext(null, false);
+			}
 
 			return Autodesk.Revit.UI.Result.Succeeded;
 		}
@@ -517,9 +607,15 @@ namespace Rentadex.BelriTia.Revit
 		ref string message, Autodesk.Revit.DB.ElementSet elements)
 		{
 			ApplicationContext.BindContext(commandData.Application, true);
-			GuiManager.Instance().ExecuteCommand((int)27);
-			GuiManager.Instance().ExecuteDelayedTasks();
-			ApplicationContext.BindContext(null, false);
+			try
+			{
+				GuiManager.Instance().ExecuteCommand((int)27);
+				GuiManager.Instance().ExecuteDelayedTasks();
+			}
+			finally
+			{
+				ApplicationContext.BindContext(null, false);
+			}
 
 			return Autodesk.Revit.UI.Result.Succeeded;
 		}
@@ -549,9 +645,15 @@ namespace Rentadex.BelriTia.Revit
 		ref string message, Autodesk.Revit.DB.ElementSet elements)
 		{
 			ApplicationContext.BindContext(commandData.Application, true);
-			GuiManager.Instance().ExecuteCommand((int)28);
-			GuiManager.Instance().ExecuteDelayedTasks();
-			ApplicationContext.BindContext(null, false);
+			try
+			{
+				GuiManager.Instance().ExecuteCommand((int)28);
+				GuiManager.Instance().ExecuteDelayedTasks();
+			}
+			finally
+			{
+				ApplicationContext.BindContext(null, false);
+			}
 
 			return Autodesk.Revit.UI.Result.Succeeded;
 		}
@@ -581,9 +683,15 @@ namespace Rentadex.BelriTia.Revit
 		ref string message, Autodesk.Revit.DB.ElementSet elements)
 		{
 			ApplicationContext.BindContext(commandData.Application, true);
-			GuiManager.Instance().ExecuteCommand((int)29);
-			GuiManager.Instance().ExecuteDelayedTasks();
-			ApplicationContext.BindContext(null, false);
+			try
+			{
+				GuiManager.Instance().ExecuteCommand((int)29);
+				GuiManager.Instance().ExecuteDelayedTasks();
+			}
+			finally
+			{
+				ApplicationContext.BindContext(null, false);
+			}
 
 			return Autodesk.Revit.UI.Result.Succeeded;
 		}
@@ -613,9 +721,15 @@ namespace Rentadex.BelriTia.Revit
 		ref string message, Autodesk.Revit.DB.ElementSet elements)
 		{
 			ApplicationContext.BindContext(commandData.Application, true);
-			GuiManager.Instance().ExecuteCommand((int)30);
-			GuiManager.Instance().ExecuteDelayedTasks();
-			ApplicationContext.BindContext(null, false);
+			try
+			{
+				GuiManager.Instance().ExecuteCommand((int)30);
+				GuiManager.Instance().ExecuteDelayedTasks();
+			}
+			finally
+			{
+				ApplicationContext.BindContext(null, false);
+			}
 
 			return Autodesk.Revit.UI.Result.Succeeded;
 		}
@@ -645,9 +759,15 @@ namespace Rentadex.BelriTia.Revit
 		ref string message, Autodesk.Revit.DB.ElementSet elements)
 		{
 			ApplicationContext.BindContext(commandData.Application, true);
-			GuiManager.Instance().ExecuteCommand((int)31);
-			GuiManager.Instance().ExecuteDelayedTasks();
-			ApplicationContext.BindContext(null, false);
+			try
+			{
+				GuiManager.Instance().ExecuteCommand((int)31);
+				GuiManager.Instance().ExecuteDelayedTasks();
+			}
+			finally
+			{
+				ApplicationContext.BindContext(null, false);
+			}
 
 			return Autodesk.Revit.UI.Result.Succeeded;
 		}
@@ -677,9 +797,15 @@ namespace Rentadex.BelriTia.Revit
 		ref string message, Autodesk.Revit.DB.ElementSet elements)
 		{
 			ApplicationContext.BindContext(commandData.Application, true);
-			GuiManager.Instance().ExecuteCommand((int)32);
-			GuiManager.Instance().ExecuteDelayedTasks();
-			ApplicationContext.BindContext(null, false);
+			try
+			{
+				GuiManager.Instance().ExecuteCommand((int)32);
+				GuiManager.Instance().ExecuteDelayedTasks();
+			}
+			finally
+			{
+				ApplicationContext.BindContext(null, false);
+			}
 
 			return Autodesk.Revit.UI.Result.Succeeded;
 		}
@@ -709,9 +835,15 @@ namespace Rentadex.BelriTia.Revit
 		ref string message, Autodesk.Revit.DB.ElementSet elements)
 		{
 			ApplicationContext.BindContext(commandData.Application, true);
-			GuiManager.Instance().ExecuteCommand((int)33);
-			GuiManager.Instance().ExecuteDelayedTasks();
-			ApplicationContext.BindContext(null, false);
+			try
+			{
+				GuiManager.Instance().ExecuteCommand((int)33);
+				GuiManager.Instance().ExecuteDelayedTasks();
+			}
+			finally
+			{
+				ApplicationContext.BindContext(null, false);
+			}
 
 			return Autodesk.Revit.UI.Result.Succeeded;
 		}
@@ -741,9 +873,15 @@ namespace Rentadex.BelriTia.Revit
 		ref string message, Autodesk.Revit.DB.ElementSet elements)
 		{
 			ApplicationContext.BindContext(commandData.Application, true);
-			GuiManager.Instance().ExecuteCommand((int)34);
-			GuiManager.Instance().ExecuteDelayedTasks();
-			ApplicationContext.BindContext(null, false);
+			try
+			{
+				GuiManager.Instance().ExecuteCommand((int)34);
+				GuiManager.Instance().ExecuteDelayedTasks();
+			}
+			finally
+			{
+				ApplicationContext.BindContext(null, false);
+			}
 
 			return Autodesk.Revit.UI.Result.Succeeded;
 		}
@@ -773,9 +911,15 @@ namespace Rentadex.BelriTia.Revit
 		ref string message, Autodesk.Revit.DB.ElementSet elements)
 		{
 			ApplicationContext.BindContext(commandData.Application, true);
-			GuiManager.Instance().ExecuteCommand((int)35);
-			GuiManager.Instance().ExecuteDelayedTasks();
-			ApplicationContext.BindContext(null, false);
+			try
+			{
+				GuiManager.Instance().ExecuteCommand((int)35);
+				GuiManager.Instance().ExecuteDelayedTasks();
+			}
+			finally
+			{
+				ApplicationContext.BindContext(null, false);
+			}
 
 			return Autodesk.Revit.UI.Result.Succeeded;
 		}
@@ -805,9 +949,15 @@ namespace Rentadex.BelriTia.Revit
 		ref string message, Autodesk.Revit.DB.ElementSet elements)
 		{
 			ApplicationContext.BindContext(commandData.Application, true);
-			GuiManager.Instance().ExecuteCommand((int)36);
-			GuiManager.Instance().ExecuteDelayedTasks();
-			ApplicationContext.BindContext(null, false);
+			try
+			{
+				GuiManager.Instance().ExecuteCommand((int)36);
+				GuiManager.Instance().ExecuteDelayedTasks();
+			}
+			finally
+			{
+				ApplicationContext.BindContext(null, false);
+			}
 
 			return Autodesk.Revit.UI.Result.Succeeded;
 		}
