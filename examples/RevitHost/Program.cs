@@ -1,5 +1,5 @@
 // Plays Revit for the add-in: loads the add-in's IExternalApplication from the add-in file given (by default
-// 008_Rentadex/bin/x64/ifrevit2024_64.dll beside this repository's examples), starts it, prints the ribbon's
+// ifrevit2024_64/bin/x64/ifrevit2024_64.dll beside this repository's examples), starts it, prints the ribbon's
 // buttons and the panes shown or hidden, and reads typed lines: "click <n>" asks the availability class of
 // ribbon slot n (GuiCommandCanExecute<n>) and, when available, runs its command class (GuiCommandExecute<n>) as
 // Revit does; "select <ids>" selects those elements of the active document; "quit" (or the end of input) shuts the
@@ -22,7 +22,7 @@ internal static class Program
     private static int Main(string[] args)
     {
         string addIn = args.Length > 0 ? args[0]
-            : Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../008_Rentadex/bin/x64/ifrevit2024_64.dll");
+            : Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../ifrevit2024_64/bin/x64/ifrevit2024_64.dll");
         Assembly assembly = Assembly.LoadFrom(Path.GetFullPath(addIn));
         IExternalApplication application = (IExternalApplication)assembly.CreateInstance(AddInNamespace + "RevitPluginLoaderNet");
         UIControlledApplication controlled = new UIControlledApplication(new ControlledApplication());

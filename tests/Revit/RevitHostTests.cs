@@ -46,7 +46,7 @@ namespace Rentadex.Tests.Revit
         public void NavigateShowsThePaneAndSendsTheStartAddressToTheWorker()
         {
             string root = Path.Combine(Path.GetDirectoryName(typeof(RevitHostTests).Assembly.Location), "../../..");
-            string start = File.ReadAllText(Path.Combine(root, "008_Rentadex/ifrevit2024_64.catalog")).Trim();
+            string start = File.ReadAllText(Path.Combine(root, "ifrevit2024_64/ifrevit2024_64.catalog")).Trim();
             using (Host.Session revit = StartRevit())
             {
                 Assert.NotNull(revit.WaitFor(Connected));

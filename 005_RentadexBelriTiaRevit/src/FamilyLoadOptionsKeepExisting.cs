@@ -1,8 +1,0 @@
-using Autodesk.Revit.DB;
-
-namespace Rentadex.BelriTia.Revit
-{
-    public partial class FamilyLoadOptionsKeepExisting : IFamilyLoadOptions
-    {
-    }
-}
