@@ -2,7 +2,7 @@ using System;
 using System.Security;
 using System.Runtime.Serialization;
 
-namespace c;
+namespace CrtImplementationDetails;
 
 /// <summary>
 /// Holds the primary load failure as InnerException and a later failure as NestedException.
@@ -29,9 +29,8 @@ internal class ModuleLoadExceptionHandlerException : ModuleLoadException
     protected ModuleLoadExceptionHandlerException(SerializationInfo info, StreamingContext context)
         : base(info, context)
     {
-        string name = "NestedException";
         // Reads back the value that GetObjectData stored under the same key.
-        NestedException = (System.Exception)info.GetValue(name, typeof(System.Exception));
+        NestedException = (System.Exception)info.GetValue("NestedException", typeof(System.Exception));
         GC.KeepAlive(this);
     }
 
@@ -44,11 +43,11 @@ internal class ModuleLoadExceptionHandlerException : ModuleLoadException
     public override string ToString()
     {
         // A missing inner or nested exception is shown as an empty section, not as "null".
-        string text = ((InnerException != null) ? InnerException.ToString() : string.Empty);
-        string text2 = ((NestedException != null) ? NestedException.ToString() : string.Empty);
-        string text3 = string.Format(formatString, GetType(), (Message != null) ? Message : string.Empty, (text != null) ? text : string.Empty, (text2 != null) ? text2 : string.Empty);
+        string inner = (InnerException != null) ? InnerException.ToString() : string.Empty;
+        string nested = (NestedException != null) ? NestedException.ToString() : string.Empty;
+        string result = string.Format(formatString, GetType(), (Message != null) ? Message : string.Empty, inner, nested);
         GC.KeepAlive(this);
-        return text3;
+        return result;
     }
 
     [SecurityCritical]

@@ -5,7 +5,7 @@ using System.Runtime.ConstrainedExecution;
 using System.Security;
 using System.Threading;
 
-namespace c;
+namespace CrtImplementationDetails;
 
 /// <summary>
 /// A stack of cleanup handlers; they run on domain unload or process exit in reverse order of
@@ -49,10 +49,9 @@ internal class ModuleUninitializer : Stack
     [SecuritySafeCritical]
     private ModuleUninitializer()
     {
-        EventHandler value = SingletonDomainUnload;
         // Both events are hooked, since the default domain gets ProcessExit and not DomainUnload.
-        AppDomain.CurrentDomain.DomainUnload += value;
-        AppDomain.CurrentDomain.ProcessExit += value;
+        AppDomain.CurrentDomain.DomainUnload += SingletonDomainUnload;
+        AppDomain.CurrentDomain.ProcessExit += SingletonDomainUnload;
     }
 
     [PrePrepareMethod]

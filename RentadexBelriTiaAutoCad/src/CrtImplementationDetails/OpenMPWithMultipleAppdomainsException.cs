@@ -1,7 +1,7 @@
 using System;
 using System.Runtime.Serialization;
 
-namespace c;
+namespace CrtImplementationDetails;
 
 /// <summary>
 /// The serialisation constructor lets this exception cross an app domain boundary.

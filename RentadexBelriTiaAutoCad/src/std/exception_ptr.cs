@@ -17,6 +17,6 @@ internal struct exception_ptr
     {
         // Destruction is handed to the native helper, so the managed side never reads the data
         // field itself.
-        Module1.__ExceptionPtrDestroy((void*)pointer);
+        Module1.__ExceptionPtrDestroy(pointer);
     }
 }

@@ -9,7 +9,7 @@ using Exception = System.Exception;
 
 namespace Rentadex.BelriTia.AutoCad;
 
-public partial class AutoCadPluginNet : Autodesk.AutoCAD.Runtime.IExtensionApplication, IAutoCadInterfaceNet, System.IDisposable
+public partial class AutoCadPluginNet : IExtensionApplication, IAutoCadInterfaceNet, IDisposable
 {
     /// <summary>
     /// Single live instance per process; the constructor throws if a second one is made inside
@@ -36,13 +36,12 @@ public partial class AutoCadPluginNet : Autodesk.AutoCAD.Runtime.IExtensionAppli
     [CommandMethod("RentadexCommand")]
     public static void RentadexCommand()
     {
-        Autodesk.AutoCAD.EditorInput.Editor editor = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Editor;
+        Editor editor = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Editor;
         PromptResult promptResult = editor.GetString("Enter Command Name: ");
         // Cancel or any other non-OK status leaves the command without output.
         if (promptResult.Status == PromptStatus.OK)
         {
-            string stringResult = promptResult.StringResult;
-            editor.WriteMessage("Process Command: " + stringResult);
+            editor.WriteMessage("Process Command: " + promptResult.StringResult);
         }
     }
 
@@ -70,8 +69,8 @@ public partial class AutoCadPluginNet : Autodesk.AutoCAD.Runtime.IExtensionAppli
         menu = null;
         // The handler is built and subscribed here, so ribbon commands are routed to this instance
         // from construction on.
-        AutoCadPluginCommandHandler autoCadPluginCommandHandler = (commandHandler = new AutoCadPluginCommandHandler());
-        autoCadPluginCommandHandler.CanExecuteCommand += OnCanExecuteCommand;
+        commandHandler = new AutoCadPluginCommandHandler();
+        commandHandler.CanExecuteCommand += OnCanExecuteCommand;
         commandHandler.ExecutedCommand += OnExecuteCommand;
         GC.KeepAlive(this);
     }
@@ -146,8 +145,7 @@ public partial class AutoCadPluginNet : Autodesk.AutoCAD.Runtime.IExtensionAppli
             return;
         }
 
-        IAutoCadWrapperNet autoCadWrapperNet = wrapper;
-        if (autoCadWrapperNet != null && autoCadWrapperNet.DisplayAppMenu)
+        if (wrapper != null && wrapper.DisplayAppMenu)
         {
             if (menu == null)
             {
@@ -162,8 +160,7 @@ public partial class AutoCadPluginNet : Autodesk.AutoCAD.Runtime.IExtensionAppli
             }
         }
 
-        autoCadWrapperNet = wrapper;
-        if (autoCadWrapperNet != null && autoCadWrapperNet.DisplayRibbon)
+        if (wrapper != null && wrapper.DisplayRibbon)
         {
             if (ribbon == null)
             {
@@ -187,24 +184,21 @@ public partial class AutoCadPluginNet : Autodesk.AutoCAD.Runtime.IExtensionAppli
     /// </summary>
     public virtual void End()
     {
-        IAutoCadUserInterfaceNet autoCadUserInterfaceNet = menu;
-        if (autoCadUserInterfaceNet != null)
+        if (menu != null)
         {
-            autoCadUserInterfaceNet.Terminate();
+            menu.Terminate();
             menu = null;
         }
 
-        autoCadUserInterfaceNet = ribbon;
-        if (autoCadUserInterfaceNet != null)
+        if (ribbon != null)
         {
-            autoCadUserInterfaceNet.Terminate();
+            ribbon.Terminate();
             ribbon = null;
         }
 
-        IAutoCadWrapperNet autoCadWrapperNet = wrapper;
-        if (autoCadWrapperNet != null)
+        if (wrapper != null)
         {
-            autoCadWrapperNet.Terminate();
+            wrapper.Terminate();
             wrapper = null;
         }
 
@@ -216,10 +210,9 @@ public partial class AutoCadPluginNet : Autodesk.AutoCAD.Runtime.IExtensionAppli
     /// </summary>
     public virtual void ExecuteCommand(int nr)
     {
-        IAutoCadWrapperNet autoCadWrapperNet = wrapper;
-        if (autoCadWrapperNet != null)
+        if (wrapper != null)
         {
-            autoCadWrapperNet.ExecuteCommand(nr);
+            wrapper.ExecuteCommand(nr);
             GC.KeepAlive(this);
         }
     }
@@ -227,10 +220,9 @@ public partial class AutoCadPluginNet : Autodesk.AutoCAD.Runtime.IExtensionAppli
     [return: MarshalAs(UnmanagedType.U1)]
     public virtual bool CanExecuteCommand(int nr)
     {
-        IAutoCadWrapperNet autoCadWrapperNet = wrapper;
-        if (autoCadWrapperNet != null)
+        if (wrapper != null)
         {
-            bool result = autoCadWrapperNet.CanExecuteCommand(nr);
+            bool result = wrapper.CanExecuteCommand(nr);
             GC.KeepAlive(this);
             return result;
         }
@@ -249,10 +241,9 @@ public partial class AutoCadPluginNet : Autodesk.AutoCAD.Runtime.IExtensionAppli
     /// </summary>
     private void OnStyleChanged(string style)
     {
-        IAutoCadUserInterfaceNet autoCadUserInterfaceNet = ribbon;
-        if (autoCadUserInterfaceNet != null)
+        if (ribbon != null)
         {
-            autoCadUserInterfaceNet.Terminate();
+            ribbon.Terminate();
             ribbon.Initialize(this);
         }
     }
@@ -260,21 +251,15 @@ public partial class AutoCadPluginNet : Autodesk.AutoCAD.Runtime.IExtensionAppli
     private void OnCanExecuteCommand(object sender, AutoCadPluginCanExecuteEventArgs e)
     {
         // The parameter must be a RibbonItem; any other type throws InvalidCastException here.
-        RibbonItem ribbonItem = (RibbonItem)e.Parameter;
-        string text = ribbonItem.Text;
-        object parameter = e.Parameter;
         // The item's Text is passed on as the command name, together with the item itself.
-        e.CanExecute = CanExecuteCommand(text, parameter);
+        e.CanExecute = CanExecuteCommand(((RibbonItem)e.Parameter).Text, e.Parameter);
         GC.KeepAlive(this);
     }
 
     private void OnExecuteCommand(object sender, AutoCadPluginExecutedEventArgs e)
     {
         // The parameter must be a RibbonItem; any other type throws InvalidCastException here.
-        RibbonItem ribbonItem = (RibbonItem)e.Parameter;
-        string text = ribbonItem.Text;
-        object parameter = e.Parameter;
-        ExecuteCommand(text, parameter);
+        ExecuteCommand(((RibbonItem)e.Parameter).Text, e.Parameter);
         GC.KeepAlive(this);
     }
 
@@ -324,10 +309,9 @@ public partial class AutoCadPluginNet : Autodesk.AutoCAD.Runtime.IExtensionAppli
     /// </summary>
     public virtual void ExecuteCommand(string command, object parameter)
     {
-        IAutoCadWrapperNet autoCadWrapperNet = wrapper;
-        if (autoCadWrapperNet != null)
+        if (wrapper != null)
         {
-            autoCadWrapperNet.ExecuteCommand(command, parameter);
+            wrapper.ExecuteCommand(command, parameter);
             GC.KeepAlive(this);
         }
     }
@@ -335,10 +319,9 @@ public partial class AutoCadPluginNet : Autodesk.AutoCAD.Runtime.IExtensionAppli
     [return: MarshalAs(UnmanagedType.U1)]
     public virtual bool CanExecuteCommand(string command, object parameter)
     {
-        IAutoCadWrapperNet autoCadWrapperNet = wrapper;
-        if (autoCadWrapperNet != null)
+        if (wrapper != null)
         {
-            bool result = autoCadWrapperNet.CanExecuteCommand(command, parameter);
+            bool result = wrapper.CanExecuteCommand(command, parameter);
             GC.KeepAlive(this);
             return result;
         }

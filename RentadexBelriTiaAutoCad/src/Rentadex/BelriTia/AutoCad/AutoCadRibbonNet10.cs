@@ -30,17 +30,7 @@ public partial class AutoCadRibbonNet10 : IAutoCadUserInterfaceNet
             ribbon = ComponentManager.Ribbon;
         }
 
-        int result;
-        if (ribbon is null)
-        {
-            result = 0;
-        }
-        else
-        {
-            result = 1;
-        }
-
-        return result != 0;
+        return ribbon != null;
     }
 
     private void UnassignRibbon()

@@ -5,7 +5,7 @@ using System.Runtime.InteropServices;
 
 namespace Rentadex.BelriTia.AutoCad;
 
-public partial class AutoCadWrapperNet : IAutoCadWrapperNet, System.IDisposable
+public partial class AutoCadWrapperNet : IAutoCadWrapperNet, IDisposable
 {
     private unsafe IAutoCadPlugin* psolAddin;
 
@@ -13,7 +13,7 @@ public partial class AutoCadWrapperNet : IAutoCadWrapperNet, System.IDisposable
 
     private IAutoCadUIEntryWrapper root;
 
-    private IDictionary<string, IAutoCadUIEntryWrapper> dict;
+    private IDictionary<string, IAutoCadUIEntryWrapper> entriesByText;
 
     /// <summary>
     /// An explicit Dispose releases the managed state only; the finalizer path releases the native
@@ -43,7 +43,7 @@ public partial class AutoCadWrapperNet : IAutoCadWrapperNet, System.IDisposable
 
     public unsafe AutoCadWrapperNet()
     {
-        dict = new Dictionary<string, IAutoCadUIEntryWrapper>();
+        entriesByText = new Dictionary<string, IAutoCadUIEntryWrapper>();
         psolAddin = null;
     }
 
@@ -130,14 +130,14 @@ public partial class AutoCadWrapperNet : IAutoCadWrapperNet, System.IDisposable
             item.HasSeparator = entry.HasSeparator;
             item.CommandKey = entry.CommandKey;
             item.ParentString = entry.ParentString;
-            if (!dict.TryGetValue(entry.ParentString, out IAutoCadUIEntryWrapper parent))
+            if (!entriesByText.TryGetValue(entry.ParentString, out IAutoCadUIEntryWrapper parent))
             {
                 parent = root;
             }
 
             item.Parent = parent;
             parent.Children.Add(item);
-            dict[item.DisplayText] = item;
+            entriesByText[item.DisplayText] = item;
         }
 
         return root;
@@ -163,12 +163,12 @@ public partial class AutoCadWrapperNet : IAutoCadWrapperNet, System.IDisposable
     [return: MarshalAs(UnmanagedType.U1)]
     public virtual bool CanExecuteCommand(string command, object parameter)
     {
-        return command != null && dict.TryGetValue(command, out IAutoCadUIEntryWrapper entry) && CanExecuteCommand(entry.CommandKey);
+        return command != null && entriesByText.TryGetValue(command, out IAutoCadUIEntryWrapper entry) && CanExecuteCommand(entry.CommandKey);
     }
 
     public virtual void ExecuteCommand(string command, object parameter)
     {
-        if (command != null && dict.TryGetValue(command, out IAutoCadUIEntryWrapper entry))
+        if (command != null && entriesByText.TryGetValue(command, out IAutoCadUIEntryWrapper entry))
         {
             ExecuteCommand(entry.CommandKey);
         }
@@ -176,7 +176,7 @@ public partial class AutoCadWrapperNet : IAutoCadWrapperNet, System.IDisposable
 
     private void DisposeManaged()
     {
-        dict.Clear();
+        entriesByText.Clear();
         root = null;
     }
 
