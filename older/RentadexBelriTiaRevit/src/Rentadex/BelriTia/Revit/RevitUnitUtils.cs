@@ -37,9 +37,9 @@ namespace Rentadex.BelriTia.Revit
       /// <summary>
       /// Positional constructor so each table row fits on one line.
       /// </summary>
-      public RevitUnitConversion(DisplayUnitType rUnitType, double factor, double offset)
+      public RevitUnitConversion(DisplayUnitType revitUnitType, double factor, double offset)
       {
-        RevitUnitType = rUnitType;
+        RevitUnitType = revitUnitType;
         Factor = factor;
         Offset = offset;
       }
@@ -576,7 +576,7 @@ namespace Rentadex.BelriTia.Revit
         // This is the exact inverse of the forward path. Offset is subtracted, the host conversion
         // is applied, then the result is divided by Factor. For example, about 6561.7 ft with km
         // gives 2000 m, then divided by 1000 gives 2.
-        RevitUnitConversion conv = converters[pUnitSymbol.ToLowerInvariant()];
+        RevitUnitConversion conv = converters[unit];
         // calculate the factor to get from a subunit to its master unit
         return UnitUtils.ConvertFromInternalUnits(value - conv.Offset, conv.RevitUnitType) / conv.Factor;
       }
@@ -596,7 +596,7 @@ namespace Rentadex.BelriTia.Revit
       // does not give one.
       if (parameterTypes.ContainsKey(unit))
       {
-        return parameterTypes[pUnitSymbol.ToLowerInvariant()];
+        return parameterTypes[unit];
       }
       // Unknown symbols fall back to Number, so the value is still stored, just without a unit
       // kind.
