@@ -29,14 +29,12 @@ namespace Rentadex.BelriTia.TeklaStructures
 
         unsafe private void DisposeUnmanagedResources()
         {
-            SKMesh_3DCAD.PluginContext* nativeResource;
             // The pointer is checked for null before freeing, so a second Dispose or a context
             // that was never set is ignored.
-            if ((nativeResource = this.mMetaPluginContext) != null)
+            if (this.mMetaPluginContext != null)
             {
-                SKMesh_3DCAD.PluginContext* resource = nativeResource;
-                SKMesh_3DCAD.Module1.destroyPluginContext(resource);
-                SKMesh_3DCAD.Module1.delete(resource, 8UL);
+                SKMesh_3DCAD.Module1.destroyPluginContext(this.mMetaPluginContext);
+                SKMesh_3DCAD.Module1.delete(this.mMetaPluginContext, 8UL);
                 // Clearing the pointer after freeing it prevents the context from being destroyed
                 // twice.
                 this.mMetaPluginContext = null;

@@ -23,13 +23,11 @@ namespace Rentadex.BelriTia.TeklaStructures
 
         unsafe private void DisposeUnmanagedResources()
         {
-            SKMesh_3DCAD.PluginContext* nativeResource;
             // A null pointer means nothing is held, so repeated Dispose calls do nothing.
-            if ((nativeResource = this.mMetaPluginContext) != null)
+            if (this.mMetaPluginContext != null)
             {
-                SKMesh_3DCAD.PluginContext* resource = nativeResource;
-                SKMesh_3DCAD.Module1.destroyPluginContext(resource);
-                SKMesh_3DCAD.Module1.delete(resource, 8UL);
+                SKMesh_3DCAD.Module1.destroyPluginContext(this.mMetaPluginContext);
+                SKMesh_3DCAD.Module1.delete(this.mMetaPluginContext, 8UL);
                 // The field is cleared after the native context is destroyed and freed, so it is
                 // never freed twice.
                 this.mMetaPluginContext = null;
