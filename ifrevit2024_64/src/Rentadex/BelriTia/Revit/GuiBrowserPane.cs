@@ -26,8 +26,7 @@ namespace Rentadex.BelriTia.Revit
         {
             this.paneGuid = _paneGuid;
             this.paneTitle = _title;
-            System.DateTime now = System.DateTime.Now;
-            this.stamp = now;
+            this.stamp = System.DateTime.Now;
             this.RevitUIControlledApplication = _app;
         }
         public bool Initialize()
@@ -57,12 +56,11 @@ namespace Rentadex.BelriTia.Revit
         }
         public bool Deinitialize()
         {
-            GuiBrowserPaneApplication2 pane = this.paneProgram;
-            if (pane != null)
+            if (this.paneProgram != null)
             {
                 // Stop sends Disconnect to the helper and joins the server thread, so this call
                 // blocks until the server loop has exited.
-                pane.Stop();
+                this.paneProgram.Stop();
                 this.paneProgram = null;
             }
             return true;
@@ -76,8 +74,7 @@ namespace Rentadex.BelriTia.Revit
             {
                 return false;
             }
-            Autodesk.Revit.UI.DockablePane pane = this.RevitUIControlledApplication.GetDockablePane(paneId);
-            return pane.IsShown();
+            return this.RevitUIControlledApplication.GetDockablePane(paneId).IsShown();
         }
         public void Open()
         {
@@ -115,8 +112,7 @@ namespace Rentadex.BelriTia.Revit
         }
         public void OnDownloadReady(object sender, GuiBrowserPaneDownloadReadyEventArgs e)
         {
-            string url = e.Url;
-            this.ProcessDownload(url);
+            this.ProcessDownload(e.Url);
         }
         #region Private Methods
 
@@ -178,8 +174,7 @@ namespace Rentadex.BelriTia.Revit
         /// </summary>
         public nint CreateWebView()
         {
-            nint hWND = this._client.CreateWebView();
-            return hWND;
+            return this._client.CreateWebView();
         }
         public void Navigate(string url)
         {
@@ -254,12 +249,11 @@ namespace Rentadex.BelriTia.Revit
                 int percent = int.Parse(arguments[1]);
                 return;
             }
-            if (!(command == "NotifyDownloadReady"))
+            if (command != "NotifyDownloadReady")
             {
                 return;
             }
-            GuiBrowserPaneDownloadReadyEventArgs _e = new GuiBrowserPaneDownloadReadyEventArgs(arguments[1]);
-            this.DownloadReady?.Invoke(this, _e);
+            this.DownloadReady?.Invoke(this, new GuiBrowserPaneDownloadReadyEventArgs(arguments[1]));
             // Only a download-ready notice gets the reply "1". Every other message keeps the
             // default "Void;".
             e.Result = 1.ToString();
@@ -269,8 +263,7 @@ namespace Rentadex.BelriTia.Revit
         }
         private int OnDownloadReady(string filePath)
         {
-            GuiBrowserPaneDownloadReadyEventArgs _e = new GuiBrowserPaneDownloadReadyEventArgs(filePath);
-            this.DownloadReady?.Invoke(this, _e);
+            this.DownloadReady?.Invoke(this, new GuiBrowserPaneDownloadReadyEventArgs(filePath));
             return 1;
         }
         private void OnSubProcessExited(object sender, System.EventArgs e)

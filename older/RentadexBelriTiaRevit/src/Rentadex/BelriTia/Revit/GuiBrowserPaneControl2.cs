@@ -38,10 +38,9 @@ namespace Rentadex.BelriTia.Revit
         }
         private void ReleaseManaged()
         {
-            System.ComponentModel.IContainer components = this._components;
-            if (components != null)
+            if (this._components != null)
             {
-                components.Dispose();
+                this._components.Dispose();
             }
             this.ReleaseUnmanaged();
         }

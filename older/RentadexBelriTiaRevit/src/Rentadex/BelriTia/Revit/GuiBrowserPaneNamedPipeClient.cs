@@ -92,8 +92,7 @@ namespace Rentadex.BelriTia.Revit
                     string response = this._reader.ReadLine();
                     // The reply is the handle as a decimal number, e.g. "264508" gives 0x4093C.
                     // Non-numeric text returns IntPtr.Zero through the catch.
-                    nint hWND = new IntPtr(long.Parse(response));
-                    return hWND;
+                    return new IntPtr(long.Parse(response));
                 }
                 catch (System.Exception)
                 {
