@@ -1,8 +1,8 @@
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 
-// The native types of the plug-in's lost native half, which its managed code and its native glue (module1.cs,
-// Module1.2.cs) name: opaque to managed code, one a line, with a size only where the code shows it (PluginContext is
+// The native types of the plug-in's lost native half, which its managed code and its native glue (Module1.cs,
+// Module1.NativeObjects.cs) name: opaque to managed code, one a line, with a size only where the code shows it (PluginContext is
 // one pointer, freed with a size of 8; the *16 blocks and the gcroot slots are read as 8-byte words).
 
 [NativeCppClass, StructLayout(LayoutKind.Sequential, Size = 16)] internal struct BlockA16 { }

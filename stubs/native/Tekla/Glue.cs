@@ -1,4 +1,4 @@
-// Stand-in for the lost native functions that the Tekla plug-in's native glue (module1.cs, Module1.2.cs) calls,
+// Stand-in for the lost native functions that the Tekla plug-in's native glue (Module1.cs, Module1.NativeObjects.cs) calls,
 // compiled into the plug-in beside its other native stand-ins. Plain: memory calls do what their names say, a slot is
 // set to the pointer or value it is handed, a reference count or lookup answers as for an empty engine.
 using System;

@@ -75,11 +75,6 @@ internal partial class Module1
     {
     }
 
-    internal static unsafe void nmb(PluginContext* context)
-    {
-        DestroyPluginContext(context);
-    }
-
     internal static unsafe void delete(void* pointer, ulong size)
     {
         Marshal.FreeHGlobal((System.IntPtr)pointer);

@@ -52,14 +52,10 @@ namespace Rentadex.BelriTia.TeklaStructures
         /// </summary>
         unsafe private void ReleaseContext()
         {
-            PluginContext* context;
-            var current = d;
-
-            if (current != null)
+            if (d != null)
             {
-                context = current;
-                Module1.nmb(context);
-                Module1.delete(context, 8UL);
+                Module1.DestroyPluginContext(d);
+                Module1.delete(d, 8UL);
                 d = null;
             }
         }
@@ -72,9 +68,9 @@ namespace Rentadex.BelriTia.TeklaStructures
 
         [HandleProcessCorruptedStateExceptions]
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        protected virtual void Dispose([System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)] bool A_0)
+        protected virtual void Dispose([System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 Cleanup();
             }

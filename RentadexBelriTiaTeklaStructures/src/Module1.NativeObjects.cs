@@ -869,9 +869,9 @@ internal partial class Module1
 
 	internal unsafe static void* DeletePluginContext(Rentadex.BelriTia.TeklaStructures.PluginContext* self, uint flags)
 	{
-		nmb(self);
+		DestroyPluginContext(self);
 		// Bit 0 of flags selects whether the memory itself is also freed after the cleanup call.
-		// With flags 0 only nmb runs, which suits objects whose storage is owned elsewhere.
+		// With flags 0 only DestroyPluginContext runs, which suits objects whose storage is owned elsewhere.
 		if ((flags & 1u) != 0u)
 		{
 			// Frees an 8-byte block, so this path assumes the object was allocated at exactly that

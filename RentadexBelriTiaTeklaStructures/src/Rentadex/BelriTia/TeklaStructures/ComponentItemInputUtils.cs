@@ -97,17 +97,16 @@ namespace Rentadex.BelriTia.TeklaStructures {
             IList<string> list = new List<string>();
             if (Configuration.Instance().EnumerateComponentInputs)
             {
-                int num = enumInputs.Count;
-                int num2 = System.Math.Min(Configuration.Instance().MaxComponentInputs, num);
+                int expandedInputs = System.Math.Min(Configuration.Instance().MaxComponentInputs, enumInputs.Count);
                 list.Add("|");
-                int num3 = 0;
+                int inputNumber = 0;
                 IEnumerator<InputDescription> enumerator = enumInputs.GetEnumerator();
                 try
                 {
                     while (enumerator.MoveNext())
                     {
                         InputDescription current = enumerator.Current;
-                        num3++;
+                        inputNumber++;
                         IList<string> list2 = new List<string>();
                         IEnumerator<string> enumerator2 = list.GetEnumerator();
                         try
@@ -115,23 +114,21 @@ namespace Rentadex.BelriTia.TeklaStructures {
                             while (enumerator2.MoveNext())
                             {
                                 string current2 = enumerator2.Current;
-                                // num3 counts inputs from 1, so with a limit of 2 the third and
+                                // inputNumber counts inputs from 1, so with a limit of 2 the third and
                                 // later inputs take the else branch.
-                                if (num3 <= num2)
+                                if (inputNumber <= expandedInputs)
                                 {
                                     // Inclusive bound: MaxOption is the highest option index, and
                                     // -1 (no options) adds nothing here, which empties the whole
                                     // list.
                                     for (int i = 0; i <= current.MaxOption; i++)
                                     {
-                                        string text = current2 + current.Name + "=" + i + "|";
-                                        list2.Add(text);
+                                        list2.Add(current2 + current.Name + "=" + i + "|");
                                     }
                                 }
                                 else
                                 {
-                                    string text2 = current2 + current.Name + "=" + current.MaxOption + "|";
-                                    list2.Add(text2);
+                                    list2.Add(current2 + current.Name + "=" + current.MaxOption + "|");
                                 }
                             }
                         }
@@ -188,8 +185,8 @@ namespace Rentadex.BelriTia.TeklaStructures {
         /// folder; a missing file yields an empty list rather than an error.
         /// </summary>
         public static IList<InputDescription> ReadComponentInputFile(ComponentItem componentItem) {
-            string str = (Path.Combine(new Model().GetInfo().ModelPath, "CustomComponentDialogFiles"));
-            string fileName = Path.Combine(str, componentItem.Name + ".inp");
+            string folder = Path.Combine(new Model().GetInfo().ModelPath, "CustomComponentDialogFiles");
+            string fileName = Path.Combine(folder, componentItem.Name + ".inp");
             IList<InputDescription> result;
             if (File.Exists(fileName))
             {
@@ -197,8 +194,7 @@ namespace Rentadex.BelriTia.TeklaStructures {
             }
             else
             {
-                IList<InputDescription> list = new List<InputDescription>();
-                result = list;
+                result = new List<InputDescription>();
             }
             return result;
         }
