@@ -92,14 +92,14 @@ namespace Rentadex.BelriTia.Revit
         }
 
         [SpecialName]
-        protected void raise_NavigationRequested(object value0, WorkerNavigationRequestEventArgs value1)
+        protected void raise_NavigationRequested(object sender, WorkerNavigationRequestEventArgs e)
         {
             // Copy to a local first, so a handler removed on another thread between the null check
             // and the call cannot cause a null invocation.
             EventHandler<WorkerNavigationRequestEventArgs> eventHandler = _navigationRequested;
             if (eventHandler != null)
             {
-                eventHandler(value0, value1);
+                eventHandler(sender, e);
             }
         }
 
@@ -120,12 +120,12 @@ namespace Rentadex.BelriTia.Revit
         }
 
         [SpecialName]
-        protected void raise_ScriptExecutionRequested(object value0, WorkerScriptExecutionRequestEventArgs value1)
+        protected void raise_ScriptExecutionRequested(object sender, WorkerScriptExecutionRequestEventArgs e)
         {
             EventHandler<WorkerScriptExecutionRequestEventArgs> eventHandler = _scriptExecutionRequested;
             if (eventHandler != null)
             {
-                eventHandler(value0, value1);
+                eventHandler(sender, e);
             }
         }
 
@@ -135,7 +135,6 @@ namespace Rentadex.BelriTia.Revit
             _proxy = new WorkerWebProxy(this);
             _server = server;
             _client = client;
-            _url = _configuration.StartupUrl;
             // The stored URL keeps its case, since path and query are case-sensitive: the first
             // page and Reload load it as given. Navigate compares ignoring case.
             _url = _configuration.StartupUrl;
@@ -282,11 +281,9 @@ namespace Rentadex.BelriTia.Revit
             // can be handled.
             _dispatcher = new WorkerDispatcher();
             _guiThread = Thread.CurrentThread;
-            WorkerNamedPipeServer server = _server;
-            EventHandler<WorkerServerMessageReceivedEventArgs> value = OnServerMessageReceived;
             // Subscribe before the message loop starts, so commands arriving during startup are
             // not dropped.
-            server.MessageReceived += value;
+            _server.MessageReceived += OnServerMessageReceived;
             if (_configuration.Standalone)
             {
                 // Standalone opens a single browser window whose closing ends the loop. Otherwise
@@ -306,32 +303,31 @@ namespace Rentadex.BelriTia.Revit
 
         private void OnServerMessageReceived(object sender, WorkerServerMessageReceivedEventArgs args)
         {
-            // Messages have the form "Command;argument". Connect and Navigate read array[1], so a
+            // Messages have the form "Command;argument". Connect and Navigate read parts[1], so a
             // message without a ';' throws IndexOutOfRangeException on this thread. Unknown
             // commands are ignored and leave Result unset.
-            string[] array = args.Message.Split(';');
-            if (array[0] == "Connect")
+            string[] parts = args.Message.Split(';');
+            if (parts[0] == "Connect")
             {
-                _configuration.ClientPipeName = array[1];
+                _configuration.ClientPipeName = parts[1];
                 _client.Connect();
             }
-            else if (array[0] == "Disconnect")
+            else if (parts[0] == "Disconnect")
             {
                 _client.Disconnect();
                 _server.Stop();
                 global::System.Windows.Forms.Application.Exit();
             }
-            else if (array[0] == "CreateWebView")
+            else if (parts[0] == "CreateWebView")
             {
-                IntPtr intPtr = CreateWebView();
                 // The window handle is returned to the host as a decimal string in the pipe reply.
-                args.Result = intPtr.ToInt64().ToString();
+                args.Result = CreateWebView().ToInt64().ToString();
             }
-            else if (array[0] == "Navigate")
+            else if (parts[0] == "Navigate")
             {
-                Navigate(array[1]);
+                Navigate(parts[1]);
             }
-            else if (array[0] == "Reload")
+            else if (parts[0] == "Reload")
             {
                 Reload();
             }
@@ -339,7 +335,6 @@ namespace Rentadex.BelriTia.Revit
 
         private IntPtr CreateWebView()
         {
-            _ = Thread.CurrentThread;
             // This is called from the pipe thread, but the form must be created on the GUI thread
             // that owns the message loop, so the call re-enters itself there through Invoke and
             // waits for the handle.
@@ -349,9 +344,9 @@ namespace Rentadex.BelriTia.Revit
                 GC.KeepAlive(this);
                 return (IntPtr)result;
             }
-            WorkerWebView2Control workerWebView2Control = new WorkerWebView2Control(this);
-            workerWebView2Control.Show();
-            IntPtr handle = workerWebView2Control.Handle;
+            WorkerWebView2Control control = new WorkerWebView2Control(this);
+            control.Show();
+            IntPtr handle = control.Handle;
             GC.KeepAlive(this);
             return handle;
         }
