@@ -5,7 +5,7 @@ using Xunit;
 
 namespace Rentadex.Tests.Revit
 {
-    /// <summary>R7: catalog values converted, typed, encoded and masked by the add-in's own utilities.</summary>
+    /// <summary>Catalog values converted, typed, encoded and masked by the add-in's own utilities.</summary>
     public class RevitCatalogValueTests
     {
         [Fact]

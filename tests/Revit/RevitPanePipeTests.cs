@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Rentadex.Tests.Revit
 {
-    /// <summary>R3 and R10: the add-in's pipe server and client, with this test playing the worker.</summary>
+    /// <summary>The add-in's pipe server and client, with this test playing the worker.</summary>
     public class RevitPanePipeTests
     {
         private static GuiBrowserPaneConfiguration2 Configuration()

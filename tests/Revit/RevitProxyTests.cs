@@ -12,7 +12,7 @@ using Xunit;
 namespace Rentadex.Tests.Revit
 {
     /// <summary>
-    /// R6: the engine's calls played through the proxies as the add-in creates them from its scripting root, on documents
+    /// The engine's calls played through the proxies as the add-in creates them from its scripting root, on documents
     /// held by the Revit stand-in; this test's thread is Revit's API thread.
     /// </summary>
     public class RevitProxyTests : IDisposable

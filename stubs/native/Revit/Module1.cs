@@ -30,7 +30,7 @@ internal partial class Module1
         System.Console.Out.WriteLine("progress range: " + minValue + " to " + maxValue);
     }
 
-    internal static unsafe void cfow(Rentadex.BelriTia.Revit.ProgressAdapter* adapter)
+    internal static unsafe void DestroyProgressAdapter(Rentadex.BelriTia.Revit.ProgressAdapter* adapter)
     {
     }
 }

@@ -22,9 +22,9 @@ public class BatchProgressItem : ProgressItem
 	}
 
 	[HandleProcessCorruptedStateExceptions]
-	protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+	protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 	{
-		if (A_0)
+		if (disposing)
 		{
 			// The finally runs base.Dispose even if the release step throws.
 			try

@@ -26,18 +26,12 @@ namespace Rentadex.BelriTia.Revit {
 		static CaxConnectorPlacement()
 		{
 			CaxConnectorPlacement.parameterNames = new SortedSet<string>();
-			string text = "TransX";
-			CaxConnectorPlacement.parameterNames.Add( text );
-			string text2 = "TransY";
-			CaxConnectorPlacement.parameterNames.Add( text2 );
-			string text3 = "TransZ";
-			CaxConnectorPlacement.parameterNames.Add( text3 );
-			string text4 = "RotX";
-			CaxConnectorPlacement.parameterNames.Add( text4 );
-			string text5 = "RotY";
-			CaxConnectorPlacement.parameterNames.Add( text5 );
-			string text6 = "RotZ";
-			CaxConnectorPlacement.parameterNames.Add( text6 );
+			CaxConnectorPlacement.parameterNames.Add( "TransX" );
+			CaxConnectorPlacement.parameterNames.Add( "TransY" );
+			CaxConnectorPlacement.parameterNames.Add( "TransZ" );
+			CaxConnectorPlacement.parameterNames.Add( "RotX" );
+			CaxConnectorPlacement.parameterNames.Add( "RotY" );
+			CaxConnectorPlacement.parameterNames.Add( "RotZ" );
 		}
 
 		/// <summary>

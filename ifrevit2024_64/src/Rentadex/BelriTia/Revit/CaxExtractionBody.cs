@@ -74,11 +74,10 @@ namespace Rentadex.BelriTia.Revit
         public CaxExtractionBodyPlacement get_Placement(string configurationName)
         {
             // Returns null when the configuration has no placement.
-            CaxExtractionBodyPlacement tmpRefToDef = placements.get_Configuration(configurationName);
+            CaxExtractionBodyPlacement result = placements.get_Configuration(configurationName);
             // GC.KeepAlive(this) keeps this body reachable until the lookup has returned; the
             // delegating members below follow the same pattern.
             GC.KeepAlive(this);
-            CaxExtractionBodyPlacement result = tmpRefToDef;
             return result;
         }
 
@@ -90,9 +89,8 @@ namespace Rentadex.BelriTia.Revit
             get
             {
                 // The same shared static set for every body, in sorted order.
-                ICollection<string> tmpRefToDef = placements.ParameterNames;
+                ICollection<string> result = placements.ParameterNames;
                 GC.KeepAlive(this);
-                ICollection<string> result = tmpRefToDef;
                 return result;
             }
         }
@@ -111,9 +109,8 @@ namespace Rentadex.BelriTia.Revit
             // 0.0.
             CaxExtractionBodyPlacement placement = placements.get_Configuration(configurationName);
             GC.KeepAlive(this);
-            double tmpRefToDef = placement[parameterName];
+            double result = placement[parameterName];
             GC.KeepAlive(this);
-            double result = tmpRefToDef;
             return result;
         }
 
@@ -138,10 +135,8 @@ namespace Rentadex.BelriTia.Revit
         /// <returns>true, if the parameter has a constant value, else false</returns>
         public bool IsConstantPlacementParameterInAllConfigurations(string parameterName)
         {
-            bool tmpRefToDef = placements.IsConstantInAllConfigurations(parameterName);
+            bool result = placements.IsConstantInAllConfigurations(parameterName);
             GC.KeepAlive(this);
-            bool result = tmpRefToDef;
-
             return result;
         }
 
@@ -160,9 +155,8 @@ namespace Rentadex.BelriTia.Revit
         {
             get
             {
-                ICollection<string> tmpRefToDef = parameters.ParameterNames;
+                ICollection<string> result = parameters.ParameterNames;
                 GC.KeepAlive(this);
-                ICollection<string> result = tmpRefToDef;
                 return result;
             }
         }
@@ -175,10 +169,8 @@ namespace Rentadex.BelriTia.Revit
         [System.Runtime.CompilerServices.SpecialName]
         public CaxExtractionBodyParameter get_BodyParameter(string parameterName)
         {
-            CaxExtractionBodyParameter tmpRefToDef = parameters.get_Parameter(parameterName);
+            CaxExtractionBodyParameter result = parameters.get_Parameter(parameterName);
             GC.KeepAlive(this);
-            CaxExtractionBodyParameter result = tmpRefToDef;
-
             return result;
         }
 
@@ -195,10 +187,8 @@ namespace Rentadex.BelriTia.Revit
             // result is null when the parameter has no value in that configuration.
             CaxExtractionBodyParameter parameter = parameters.get_Parameter(parameterName);
             GC.KeepAlive(this);
-            CaxExtractionBodyParameterValue tmpRefToDef = parameter[configurationName];
+            CaxExtractionBodyParameterValue result = parameter[configurationName];
             GC.KeepAlive(this);
-            CaxExtractionBodyParameterValue result = tmpRefToDef;
-
             return result;
         }
 
@@ -234,10 +224,8 @@ namespace Rentadex.BelriTia.Revit
         /// <returns>true, if the parameter has a constant value, else false</returns>
         public bool IsConstantBodyParameterInAllConfigurations(string parameterName)
         {
-            bool tmpRefToDef = parameters.IsConstantInAllConfigurations(parameterName);
+            bool result = parameters.IsConstantInAllConfigurations(parameterName);
             GC.KeepAlive(this);
-            bool result = tmpRefToDef;
-
             return result;
         }
 

@@ -14,11 +14,11 @@ namespace Rentadex.BelriTia.Revit
     public class GuiBrowserPaneControl2 : System.Windows.Forms.UserControl
     {
         [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-        protected override void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool A_0)
+        protected override void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
         {
             // True releases managed parts and then the base control; false only runs the unmanaged
             // release.
-            if (A_0)
+            if (disposing)
             {
                 try
                 {

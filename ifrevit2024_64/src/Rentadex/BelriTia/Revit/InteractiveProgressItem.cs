@@ -10,21 +10,17 @@ public class InteractiveProgressItem : ProgressItem
 	private unsafe ProgressAdapter* adapter;
 
 	/// <summary>
-	/// Clears the field before cfow and delete run, so a repeated Dispose or finalizer sees null
-	/// and frees nothing.
+	/// Clears the field before DestroyProgressAdapter and delete run, so a repeated Dispose or
+	/// finalizer sees null and frees nothing.
 	/// </summary>
 	private unsafe void ReleaseAdapter()
 	{
-		ProgressAdapter* ptr = adapter;
-		if (ptr != null)
+		ProgressAdapter* released = adapter;
+		if (released != null)
 		{
-			ProgressAdapter* ptr2 = ptr;
 			adapter = null;
-			if (ptr2 != null)
-			{
-				Module1.cfow(ptr2);
-				Module1.delete(ptr2, 24uL);
-			}
+			Module1.DestroyProgressAdapter(released);
+			Module1.delete(released, 24uL);
 		}
 		GC.KeepAlive(this);
 	}
@@ -35,11 +31,11 @@ public class InteractiveProgressItem : ProgressItem
 	}
 
 	[HandleProcessCorruptedStateExceptions]
-	protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+	protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 	{
 		// Both paths free the adapter because it is native memory, which the finalizer would
 		// otherwise leak.
-		if (A_0)
+		if (disposing)
 		{
 			try
 			{

@@ -15,10 +15,9 @@ namespace Rentadex.BelriTia.Revit
         private void DisposeItem()
         {
             // A null item is tolerated here, although the setters need one.
-            ProgressItem progressItem = this.item;
-            if (progressItem != null)
+            if (this.item != null)
             {
-                progressItem.Dispose();
+                this.item.Dispose();
             }
             GC.KeepAlive(this);
         }

@@ -1,10 +1,10 @@
 using System;
 using System.Runtime.Serialization;
-namespace h
+namespace CrtImplementationDetails
 {
     /// <summary>
-    /// Inside namespace h, a plain Exception means this class, so the base is written out as
-    /// System.Exception.
+    /// Inside namespace CrtImplementationDetails, a plain Exception means this class, so the base is
+    /// written out as System.Exception.
     /// </summary>
     [Serializable]
     internal class Exception : System.Exception
