@@ -107,13 +107,13 @@ namespace Rentadex.BelriTia.TeklaStructures {
                     {
                         InputDescription current = enumerator.Current;
                         inputNumber++;
-                        IList<string> list2 = new List<string>();
+                        IList<string> extended = new List<string>();
                         IEnumerator<string> enumerator2 = list.GetEnumerator();
                         try
                         {
                             while (enumerator2.MoveNext())
                             {
-                                string current2 = enumerator2.Current;
+                                string assignment = enumerator2.Current;
                                 // inputNumber counts inputs from 1, so with a limit of 2 the third and
                                 // later inputs take the else branch.
                                 if (inputNumber <= expandedInputs)
@@ -123,12 +123,12 @@ namespace Rentadex.BelriTia.TeklaStructures {
                                     // list.
                                     for (int i = 0; i <= current.MaxOption; i++)
                                     {
-                                        list2.Add(current2 + current.Name + "=" + i + "|");
+                                        extended.Add(assignment + current.Name + "=" + i + "|");
                                     }
                                 }
                                 else
                                 {
-                                    list2.Add(current2 + current.Name + "=" + current.MaxOption + "|");
+                                    extended.Add(assignment + current.Name + "=" + current.MaxOption + "|");
                                 }
                             }
                         }
@@ -141,7 +141,7 @@ namespace Rentadex.BelriTia.TeklaStructures {
                         }
                         // The new list replaces the old one, so each string grows by exactly one
                         // "Name=value|" segment per input in enumeration order.
-                        list = list2;
+                        list = extended;
                     }
                 }
                 finally
@@ -167,15 +167,13 @@ namespace Rentadex.BelriTia.TeklaStructures {
         /// </summary>
         public static IDictionary<string, int> ParseInputAssignment(string inputAssignment) {
             Dictionary<string, int> dictionary = new Dictionary<string, int>();
-            string[] array = inputAssignment.Split("|".ToCharArray(), StringSplitOptions.RemoveEmptyEntries);
-            for (int i = 0; i < array.Length; i++)
+            string[] segments = inputAssignment.Split("|".ToCharArray(), StringSplitOptions.RemoveEmptyEntries);
+            for (int i = 0; i < segments.Length; i++)
             {
-                string[] array2 = array[i].Split("=".ToCharArray(), 2, StringSplitOptions.RemoveEmptyEntries);
-                string key = array2[0];
+                string[] nameAndValue = segments[i].Split("=".ToCharArray(), 2, StringSplitOptions.RemoveEmptyEntries);
                 // Values must be integers; a segment like "B=0.5" throws FormatException here, as
                 // does a segment without "=".
-                int num = int.Parse(array2[1]);
-                dictionary[key] = num;
+                dictionary[nameAndValue[0]] = int.Parse(nameAndValue[1]);
             }
             return dictionary;
         }
@@ -208,9 +206,8 @@ namespace Rentadex.BelriTia.TeklaStructures {
             bool enumerateComponentAttributeInputs = Configuration.Instance().EnumerateComponentAttributeInputs;
             bool enumerateComponentParameterInputs = Configuration.Instance().EnumerateComponentParameterInputs;
             List<InputDescription> list = new List<InputDescription>();
-            IList<string> list2 = ReadFile(filePath);
             InputDescription inputDescription = null;
-            IEnumerator<string> enumerator = list2.GetEnumerator();
+            IEnumerator<string> enumerator = ReadFile(filePath).GetEnumerator();
             try
             {
                 while (enumerator.MoveNext())
@@ -237,10 +234,10 @@ namespace Rentadex.BelriTia.TeklaStructures {
                             break;
                         case InputLineType.Parameter:
                             {
-                                InputDescription inputDescription2 = ParseParameterLine(tokens);
+                                InputDescription parameter = ParseParameterLine(tokens);
                                 if (enumerateComponentParameterInputs)
                                 {
-                                    list.Add(inputDescription2);
+                                    list.Add(parameter);
                                 }
                                 // A parameter line also closes any open attribute without adding
                                 // it.

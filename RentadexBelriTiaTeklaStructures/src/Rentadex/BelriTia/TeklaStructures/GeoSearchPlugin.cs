@@ -49,7 +49,7 @@ namespace Rentadex.BelriTia.TeklaStructures
                 Module1.DestroyPluginContext(context);
                 // The context is released natively and then freed with a size of 8, and d is set
                 // to null so a second Dispose does nothing.
-                Module1.delete((void*)context, 8ul);
+                Module1.delete(context, 8ul);
                 this.d = null;
             }
         }

@@ -45,7 +45,7 @@ namespace Rentadex.BelriTia.TeklaStructures
             if (context != null)
             {
                 Module1.DestroyPluginContext(context);
-                Module1.delete((void*)context, 8ul);
+                Module1.delete(context, 8ul);
                 this.d = null;
             }
         }
